@@ -1,0 +1,8 @@
+using UnityEngine; 
+
+[System.Serializable]
+public class dialpuzzle : MonoBehaviour { 
+
+	public virtual void Main () { 
+	}
+}
