@@ -64,7 +64,7 @@ public class controllevelBASE : MonoBehaviour {
 
 		TURNCAMERA();
 
-		if(VARS.TESTING == true){
+		if(VARS.TESTING == 1){
 			if(Input.GetKeyDown("1")){
 				VARS.CAMPOSITION = 4;
 				cameratools.Movetotarget("CAM4",VARS.camspeed);

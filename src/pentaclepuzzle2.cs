@@ -55,6 +55,20 @@ public partial class pentaclepuzzle2 : MonoBehaviour
 		getRANDOM();
 	}
 
+	/// <summary>
+	/// Shows the symbol for randomCHOICE on the centre and, while the puzzle is unsolved, draws a
+	/// new one 2 s later, so each of the five buttons gets its turn.
+	/// </summary>
+	public virtual void setMIDDLE()
+	{
+		Texture2D[] textures = { texture1, texture2, texture3, texture4, texture5 };
+		MIDDLE.GetComponent<Renderer>().material.mainTexture = textures[randomCHOICE - 1];
+		if (puzzledone == 0)
+		{
+			Invoke("getRANDOM", 2);
+		}
+	}
+	
 	public virtual void getRANDOM()
 	{
 		randomCHOICE = UnityEngine.Random.Range(1, this.randomMAX);
