@@ -27,7 +27,8 @@ namespace UnityEngine
 		public static Vector3 Cross(Vector3 a, Vector3 b) => new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * t;
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-		public override string ToString() => string.Format("({0:0.##}, {1:0.##}, {2:0.##})", x, y, z);
+		public override string ToString() => "(" + N(x) + ", " + N(y) + ", " + N(z) + ")";
+		internal static string N(float v) => Math.Abs(v) < 0.005f ? "0" : v.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public struct Vector2
@@ -35,7 +36,7 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
-		public override string ToString() => string.Format("({0:0.##}, {1:0.##})", x, y);
+		public override string ToString() => "(" + Vector3.N(x) + ", " + Vector3.N(y) + ")";
 	}
 
 	public struct Color
