@@ -137,7 +137,10 @@ public static class Player
 		var line = "SHOW " + name + " active=" + g.activeInHierarchy.ToString().ToLowerInvariant() + " position=" + tr.position +
 			" rotation=" + tr.eulerAngles + " scale=" + tr.localScale;
 		if (g.GetComponent<Image>() is Image image) line += " sprite=" + image.sprite?.name;
-		if (g.GetComponent<Renderer>() is Renderer r) line += " texture=" + r.material.mainTexture?.name + (r.enabled ? "" : " hidden");
+		if (g.GetComponent<Renderer>() is Renderer r)
+			line += " texture=" + r.material.mainTexture?.name + " offset=" + r.material.mainTextureOffset + (r.enabled ? "" : " hidden");
+		if (g.GetComponent<Animation>() is Animation a && a.playing != null)
+			line += " animation=" + a.playing + " speed=" + a[a.playing].speed + " time=" + a[a.playing].time;
 		if (g.GetComponent<Text>() is Text text) line += " text=" + OneLine(text.text);
 		Console.WriteLine(line);
 	}
