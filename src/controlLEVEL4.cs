@@ -634,7 +634,7 @@ public class controlLEVEL4 : MonoBehaviour //FIRST PERSON LEVEL
                 SFX.playFOOTSTEPS();
             }
         } else if (VARS.CAMPOSITION == 21){
-            if (clicked == "CAM21HIT"){
+            if (clicked == "CAM22HIT"){
                 print ("CAM 21 CLICKED");
                 cameratools.Movetotarget("CAM22",VARS.camspeed);
                 VARS.CAMPOSITION = 22;
