@@ -339,8 +339,7 @@ public class controlLEVEL3 : MonoBehaviour {
 					talkbutton1.SetActive (false);
 
 					print ("KILL DUDE");
-					// ADDREWARD only scores when num is 1, so passing 100 adds nothing.
-					ADDREWARD(100);
+					ADDREWARD(1);
 					SHOWTEXTOBJECT.SHOWTEXTBAR("You killed the poor suffering wretch!",5);
 					CLEARITEM();
 					BLOODparticles.Play();

@@ -1134,7 +1134,7 @@ public class globalvars : MonoBehaviour {
 	
 		}
 	/// <summary>
-	/// Closes the text panel and, the first time per session on levels 1 and 2, starts that level.
+	/// Closes the text panel and, the first time per session on levels 1 to 3, starts that level.
 	/// The LEVELnSTARTED flags are not persisted, so the intro runs again after every launch.
 	/// </summary>
 	public virtual void  CLICKANYWHERE () {
@@ -1159,9 +1159,10 @@ public class globalvars : MonoBehaviour {
 			FOVIN();
 			}
 		
-		// Level 3 only sets its flag here; nothing else runs on its first click.
+		// Level 3 starts its crushing walls, STARTBLOCKS on ROOT's controlLEVEL3.
 		if(LEVEL3STARTED==0 && LEVELNUM==3) {
 			LEVEL3STARTED= 1;
+			((controlLEVEL3) GameObject.Find("ROOT").GetComponent(typeof(controlLEVEL3))).SendMessage("STARTBLOCKS");
 			}
 		
 		
