@@ -40,8 +40,7 @@ public class fangcollect : MonoBehaviour
 	/// </summary>
 	public virtual void FANGCOLLECTED () {
 		print("FANG COLLECTED") ;
-		// This logs disksgot, not fangsgot, despite the label.
-		print(("FANGS GOT = "+VARS.disksgot));
+		print(("FANGS GOT = "+VARS.fangsgot));
 		SHOWTEXT.SHOWTEXTBAR(("YOU HAVE COLLECTED A VALUABLE SNAKE FANG. YOU NOW HAVE "+VARS.fangsgot+" OF 20."),4) ;
 		SOUND.playCOLLECT();
 		VARS.ADDSCORENOPOPUP(50);
