@@ -1,6 +1,7 @@
 // The level HUD that every level scene shares: ROOT with the shared scripts, the Main Camera, the
 // message and note panel, the text bar, the hover caption and pointer, the timer, the inventory,
-// the lock-pick panel, the turn and back buttons and the EventSystem. UI buttons are pressed with
+// the lock-pick panel, the backdrop that every level's hover check clears the text on (HITQUAD),
+// the turn and back buttons and the EventSystem. UI buttons are pressed with
 // `press OBJECT METHOD`: ROOT for globalvars (CLICKANYWHERE, NOTELEFT, NOTERIGHT, SHOWQUIT …) and
 // INVENTORY for inventorymain (INVENTORYOPENCLOSE, ITEMCLICKED n, CLICKX, MUTEONOFF).
 using UnityEngine;
@@ -50,6 +51,7 @@ public static partial class Scenes
 		Picture("movingbar", lockpick);
 		Label("lockpickedtext", lockpick, "LOCK PICKED");
 
+		Hit("HITQUAD", null, 0, 0, 100);
 		Hit("BACK", null, 0, -5, 0);
 		Hit("LEFT", null, -9, 0, 0);
 		Hit("RIGHT", null, 9, 0, 0);
