@@ -19,6 +19,7 @@ public static class Player
 	public static void Run(TextReader input, string scene)
 	{
 		Engine.Reset();
+		heard = 0;
 		Scenes.Register();
 		int index = scene == null ? 0 : Scenes.Names.IndexOf(scene);
 		if (index < 0)
@@ -108,7 +109,7 @@ public static class Player
 				Frames(Seconds(arg(1) ?? "1"));
 				break;
 			case "show":
-				Show(arg(1));
+				Show(w.Length > 1 ? string.Join(" ", w.Skip(1)) : null);
 				Frames(1);
 				break;
 			default:
@@ -119,12 +120,17 @@ public static class Player
 
 	static string OneLine(string s) => s.Replace("\r", "").Replace("\n", " | ");
 
+	/// <summary>How many of the clips played the last `show` has listed.</summary>
+	static int heard;
+
 	static void Show(string name)
 	{
 		if (name == null)
 		{
 			foreach (var t in Engine.Objects().Where(g => g.activeInHierarchy).Select(g => g.GetComponent<Text>()).Where(t => t != null && t.enabled))
 				Console.WriteLine("TEXT " + t.name + ": " + OneLine(t.text));
+			if (AudioSource.played.Count > heard) Console.WriteLine("SOUNDS " + string.Join(" ", AudioSource.played.Skip(heard)));
+			heard = AudioSource.played.Count;
 			return;
 		}
 		var g = Named(name);
