@@ -10,7 +10,6 @@ public static partial class Scenes
 		var root = Hud();
 		root.AddComponent<controllevel2>();
 		Spots("CAM1", "CAM2", "CAM3", "CAM4", "CAM5", "CAM6", "CAM7", "CAM8");
-		Hit("HITQUAD", null, 0, 0, 50);
 		Hit("CLIMB", null, 0, 8, 5);
 		Hit("HCLIMB", null, 0, 12, 5);
 		Hit("HMOVE1", null, 5, 14, 5);

@@ -12,7 +12,6 @@ public static partial class Scenes
 		root.AddComponent<controlLEVEL3>();
 		Obj("TEMPvars").AddComponent<tempvars>();
 		Spots("CAM1", "CAM2", "CAM3", "CAM4", "CAM5", "CAM6", "CAM7", "CAM8", "CAM9", "CAM10", "CAM11", "CAM12", "CAM13", "CAM14", "CAM15", "CAM16");
-		Hit("HITQUAD", null, 0, 0, 50);
 
 		// The crushing room: the door, the walls and spikes, the eyes that open the door.
 		Obj("door1", null, 0, 0, 6);

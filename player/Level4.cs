@@ -18,7 +18,7 @@ public static partial class Scenes
 		foreach (var name in new[] { "CAM2HIT", "CAM3HIT", "CAM4HIT", "CAM5HIT", "CAM6HIT", "CAM7HIT", "CAM8HIT",
 			"CAM9HIT", "CAM10HIT", "CAM11HIT", "CAM11HIT2", "CAM12HIT", "CAM13HIT", "CAM15HIT", "CAM16HIT", "CAM17HIT",
 			"CAM19HIT", "CAM20HIT", "CAM22HIT", "CAM21END", "CAM8CLIMB", "CAM13CLIMB", "CAM18CLIMB",
-			"CAM8OVER1", "CAM9OVER1", "OVERLEVEL1", "HITQUAD" })
+			"CAM8OVER1", "CAM9OVER1", "OVERLEVEL1" })
 			Hit(name);
 
 		// The eyes (1 at CAM5 opens the floor, 2 at CAM8, 6 at CAM15, 3 at CAM18, 4 and 5 at CAM21 take

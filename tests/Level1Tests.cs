@@ -53,7 +53,7 @@ public class Level1Tests
 		Assert.Contains("SHOW diskinplace5 active=true", output);
 		Assert.Contains("text=Perhaps touching this will do something.", output);
 		Assert.Contains("THE END IS NIGH", output);
-		Assert.EndsWith("LOAD level2\n(scene level2 is not built here)\n", output.Replace("\r", ""));
+		Assert.Matches("LEVEL 1 ENDED\n(.*\n)*LOAD level2\n", output.Replace("\r", ""));
 		var saved = Saved();
 		Assert.Equal((2, 5, 0, 5, 250), (saved["LEVELNUM"], saved["mcounter"], saved["disksgot"], Enumerable.Range(1, 5).Sum(i => saved["m" + i + "done"]), saved["SCORE"]));
 
