@@ -35,6 +35,7 @@ public static partial class Scenes
 		Label("OVERTEXT");
 		Picture("POINTER").gameObject.AddComponent<mainpointer>();
 		Label("TIMERTEXT").gameObject.AddComponent<timerScript>();
+		Label("FPSTEXT").gameObject.AddComponent<FPScounter>();
 
 		var inventory = Obj("INVENTORY");
 		inventory.AddComponent<inventorymain>();

@@ -61,5 +61,6 @@ public static partial class Scenes
 			rock.AddComponent<Animation>();
 			rock.AddComponent<rockbreak>().ID = id;
 		}
+		Scenery();
 	}
 }
