@@ -118,7 +118,8 @@ public class controlLEVEL5 : MonoBehaviour {
 
 	/// <summary>
 	/// Rebuilds the scene from saved VARS flags: hides heads already picked up, hides disks not yet
-	/// placed, snaps open doors with zero-time tweens and shows heads already on spears.
+	/// placed, snaps open doors with zero-time tweens, shows heads already on spears and reopens
+	/// the secret walls.
 	/// </summary>
 	public virtual void INITDISKS()
 	{
@@ -167,15 +168,15 @@ public class controlLEVEL5 : MonoBehaviour {
 
 		if(VARS.door1status == 1)
 		{
-			// RotateBy takes fractions of a full turn, so -0.23 is about -83 degrees; the same
-			// amount is used wherever these doors open, and a mismatch would leave a reopened door
-			// at a different angle.
+			// RotateBy takes fractions of a full turn, so -0.23 is about -83 degrees; each door turns
+			// here by the same amount as when lockpickstuff opens it (id 51 by -0.23, id 52 by
+			// +0.23), so a reopened door stands at the same angle.
 			iTween.RotateBy(GameObject.Find("DOORROTATE2"), iTween.Hash("y", -0.23f, "time", 1, "islocal", true));
 		}
 
 		if(VARS.door2status == 1)
 		{
-			iTween.RotateBy(GameObject.Find("DOORROTATE1"), iTween.Hash("y", -0.23f, "time", 1, "islocal", true));
+			iTween.RotateBy(GameObject.Find("DOORROTATE1"), iTween.Hash("y", 0.23f, "time", 1, "islocal", true));
 		}
 
 		if(VARS.TALLDOOR1OPEN == 1)
@@ -217,19 +218,25 @@ public class controlLEVEL5 : MonoBehaviour {
 		}
 
 		// Once level5open is saved, all four heads are shown and all pickups hidden. doortall3 is
-		// moved here as well as by the TALLDOOR3OPEN block above, and CHECKLEVEL5OPEN sets both
-		// flags together, so on reload the door is lowered twice, 14.4 units in all.
+		// lowered by the TALLDOOR3OPEN block above only, since CHECKLEVEL5OPEN sets both flags
+		// together.
 		if(VARS.level5open ==1)
 		{
 			head1r.enabled = true;
 			head2r.enabled = true;
 			head3r.enabled = true;
 			head4r.enabled = true;
-			iTween.MoveBy(GameObject.Find("doortall3"), iTween.Hash("y", -7.2f, "time", 0, "easetype", "linear"));
 			head1collect.SetActive(false);
 			head2collect.SetActive(false);
 			head3collect.SetActive(false);
 			head4collect.SetActive(false);
+		}
+
+		// Replays the secret area opening on load when the dial puzzle was solved in an earlier
+		// session. UNLOCKSECRETS uses relative MoveBy, so it runs once per load, here.
+		if(VARS.secret5done == 1)
+		{
+			UNLOCKSECRETS();
 		}
 
 	}
@@ -264,14 +271,6 @@ public class controlLEVEL5 : MonoBehaviour {
 	/// </summary>
 	public virtual void checkDISKSINPLACE()
 	{
-
-		// Replays the secret area opening on load when the dial puzzle was solved in an earlier
-		// session. UNLOCKSECRETS uses relative MoveBy, so a second call in the same load raises
-		// the walls again.
-		if(VARS.secret5done == 1)
-		{
-			UNLOCKSECRETS();
-		}
 
 		disksinplace = 0;
 
