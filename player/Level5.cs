@@ -14,7 +14,6 @@ public static partial class Scenes
 		Obj("TEMPvars").AddComponent<tempvars>();
 		// inventorymain binds a head slot only when its marker is found while the inventory is shut.
 		for (int i = 1; i <= 4; i++) Obj("HEAD" + i, GameObject.Find("INVENTORY"));
-		Hit("HITQUAD");
 
 		// CAM1: the start, head 4 and demon door 1 (DOORROTATE2, lock id 51) on the way to CAM7.
 		Hit("ENTRANCE");

@@ -15,7 +15,7 @@ public static partial class Scenes
 		Spots("CAM1", "CAM2", "CAM3", "CAM4", "CAM5", "CAM7", "CAM8", "CAM2a", "CAM3a", "CAM4a");
 
 		foreach (var name in new[] { "CAM1HIT2", "CAM1HIT5", "CAM1HIT7", "CAM2HIT1", "CAM2HIT3", "CAM3HIT2", "CAM3HIT4",
-			"CAM4HIT3", "CAM4HIT5", "CAM5HIT4", "CAM5HIT1", "CAM7PIT", "HITQUAD" })
+			"CAM4HIT3", "CAM4HIT5", "CAM5HIT4", "CAM5HIT1", "CAM7PIT" })
 			Hit(name);
 
 		var pit = Obj("PIT", null, 0, -2, 0);

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Play;
@@ -47,12 +48,13 @@ public class Level4Tests
 		Assert.Contains("CAM POS = 22", output);
 		Assert.Equal(1, Count(output, "CAM 21 END GAME OVER CLICKED"));
 		Assert.Contains("SHOW BLACKOUT active=true", output);
-		Assert.EndsWith("LOAD level6\n(scene level6 is not built here)\n", output.Replace("\r", ""));
+		Assert.Contains("LOAD LEVEL 6 NOW!!!!!!!!!!!!!!!!\nLOAD level6\n", output.Replace("\r", ""));
 		var saved = Saved();
 		Assert.Equal(6, saved["LEVELNUM"]);
 		Assert.Equal((3, 6, 6, 1, 2), (saved["notesgot"], saved["gemsgot"], saved["fangsgot"], saved["disksgot"], saved["piecesgot"]));
 		Assert.Equal(3 * 100 + 6 * 50 + 6 * 50 + 50 + 2 * 50 + 100, saved["SCORE"]);
-		Assert.Null(Find("TEMPvars"));
+		var level6 = Engine.Objects().Select(g => g.name).ToList();
+		Assert.True(level6.IndexOf("TEMPvars") > level6.IndexOf("ROOT"), "level 4's kept TEMPvars was destroyed at its end");
 	}
 
 	[Fact]
