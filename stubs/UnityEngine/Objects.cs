@@ -52,7 +52,6 @@ namespace UnityEngine
 
 		internal void Attach(Component c) { c.gameObject = this; components.Add(c); }
 
-		public GameObject gameObject => this;
 		public bool activeSelf => active;
 		public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public void SetActive(bool value) => active = value;
@@ -123,7 +122,6 @@ namespace UnityEngine
 		Vector3 lossyScale => parent0 == null ? scale0 : Vector3.Scale(parent0.lossyScale, scale0);
 
 		public Transform parent { get => parent0; set => SetParent(value, true); }
-		public void SetParent(Transform newParent) => SetParent(newParent, true);
 		public void SetParent(Transform newParent, bool worldPositionStays)
 		{
 			Vector3 p = position;
@@ -155,7 +153,6 @@ namespace UnityEngine
 			set => rotation0 = parent0 == null ? value : Quaternion.Inverse(parent0.rotation) * value;
 		}
 		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 forward => rotation * Vector3.forward;
 
 		public void Rotate(Vector3 eulers) => rotation0 = rotation0 * Quaternion.Euler(eulers);
 		public void Rotate(Vector3 axis, float angle) => rotation0 = rotation0 * Quaternion.AngleAxis(angle, axis);
