@@ -142,6 +142,7 @@ public static class Player
 		var tr = g.transform;
 		var line = "SHOW " + name + " active=" + g.activeInHierarchy.ToString().ToLowerInvariant() + " position=" + tr.position +
 			" rotation=" + tr.eulerAngles + " scale=" + tr.localScale;
+		if (g.GetComponent<Graphic>() is Graphic ui) line += " anchored=" + ui.rectTransform.anchoredPosition;
 		if (g.GetComponent<Image>() is Image image) line += " sprite=" + image.sprite?.name;
 		if (g.GetComponent<Renderer>() is Renderer r)
 			line += " texture=" + r.material.mainTexture?.name + " offset=" + r.material.mainTextureOffset + (r.enabled ? "" : " hidden");

@@ -29,7 +29,7 @@ public class HudTests
 		Assert.Contains("text=A large snake fang.", output);
 		Assert.Contains("sprite=cursorImage6hand", output);
 		Assert.Contains("BACK FROM 7", output);
-		Assert.EndsWith("text=\nSHOW POINTER active=true position=(0, 0, 0) rotation=(0, 0, 0) scale=(1, 1, 1) sprite=cursorImage1\n", output.Replace("\r", ""));
+		Assert.EndsWith("text=\nSHOW POINTER active=true position=(0, 0, 0) rotation=(0, 0, 0) scale=(1, 1, 1) anchored=(0, 0) sprite=cursorImage1\n", output.Replace("\r", ""));
 		Assert.Equal(new Vector3(20, 1.7f, 10), Find("Main Camera").transform.position);
 		Assert.False(Find("BACK").activeSelf);
 	}

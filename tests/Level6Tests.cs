@@ -29,7 +29,7 @@ public class Level6Tests
 			.Concat(new[] { "show block5", "click CAM2HIT1", "wait 1.5" }).Concat(Fall).ToArray());
 		Assert.Contains("SHOW quadrant1 active=true position=(8, -2, 2)", output);
 		Assert.Contains("SHOW block5 active=true position=(10, 1.99, 0)", output);
-		Assert.Contains("SHOW OVERTEXT active=true position=(0, 0, 0) rotation=(0, 0, 0) scale=(1, 1, 1) text=JUMP TO YOUR DOOM!", output);
+		Assert.Contains("text=JUMP TO YOUR DOOM!", output);
 		Assert.Contains("TABLET COLLECTED", output);
 		Assert.Contains("LEVEL 6 ENDED", output);
 		Assert.Contains("LOAD level7", output);

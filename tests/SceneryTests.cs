@@ -17,7 +17,7 @@ public class SceneryTests
 		Assert.Equal(2, Count(output, "SHOW FLOATINGROCK active=true position=(6, 1."));
 		Assert.Equal(2, Count(output, "SHOW CHAINS active=true position=(-6, 4, 12) rotation=(0, 0, 3"));
 		Assert.DoesNotContain("SHOW CHAINS active=true position=(-6, 4, 12) rotation=(0, 0, 0)", output);
-		Assert.Contains("SHOW FPSTEXT active=true position=(0, 0, 0) rotation=(0, 0, 0) scale=(1, 1, 1) text=\n", output);
+		Assert.Contains("SHOW FPSTEXT active=true position=(0, 0, 0) rotation=(0, 0, 0) scale=(1, 1, 1) anchored=(0, 0) text=\n", output);
 		Assert.Contains("no object BLOODSPLAT", output);
 		Assert.Null(Find("MONOSMOKE1(Clone)"));
 		Assert.InRange(Find("FOG").GetComponent<Renderer>().material.mainTextureOffset.y, 0.5f, 0.9f);
