@@ -125,6 +125,9 @@ public class HudTests
 		Assert.Contains("TIME SAVED = 65", output);
 		Assert.Contains("TIME SAVED = 67", output);
 		Assert.Equal(67, Saved()["totalsecondssaved"]);
+
+		NewSave(("muted", 0), ("LEVELNUM", 2), ("totalsecondssaved", 100));
+		Assert.Contains("text=01:41", Run("level2", "wait 1.5", "show TIMERTEXT"));
 	}
 
 	[Fact]
