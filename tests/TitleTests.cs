@@ -29,6 +29,9 @@ public class TitleTests
 		Assert.Equal(1, Count(output, "LOAD level1"));
 		Assert.Equal(0, Saved()["SCORE"]);
 		Assert.Equal(0, Saved()["totalsecondssaved"]);
+
+		NewSave(("muted", 0), ("LEVELNUM", 9));
+		Assert.DoesNotContain("LOAD level", Run("title", "wait 1", "press TITLECONTROL CLICKSTART", "wait 1"));
 	}
 
 	[Fact]
@@ -44,6 +47,10 @@ public class TitleTests
 		Assert.Contains("MUTED = 0", output);
 		Assert.Equal(1, AudioListener.volume);
 		Assert.Equal(0, Saved()["muted"]);
+
+		NewSave(("muted", 2));
+		Assert.DoesNotContain("MUTED = ", Run("title", "wait 1", "click muteBUTTON").Replace("MUTED = 2", ""));
+		Assert.Equal(2, Saved()["muted"]);
 	}
 
 	[Fact]
