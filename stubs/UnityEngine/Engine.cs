@@ -129,7 +129,7 @@ namespace UnityEngine
 				Call(s, "Start");
 			}
 
-			foreach (var p in invokes.Where(p => p.due <= Time.time + 1e-4f).ToList())
+			foreach (var p in invokes.Where(p => Due(p.due)).ToList())
 			{
 				invokes.Remove(p);
 				if (!p.owner.destroyed) Call(p.owner, p.method);
@@ -137,7 +137,7 @@ namespace UnityEngine
 			foreach (var c in coroutines.ToList())
 			{
 				if (c.owner.destroyed || !c.owner.gameObject.activeInHierarchy) { coroutines.Remove(c); continue; }
-				if (c.due <= Time.time + 1e-4f) Step(c);
+				if (Due(c.due)) Step(c);
 			}
 
 			foreach (var message in new[] { "Update", "LateUpdate", "OnGUI" })
@@ -146,7 +146,7 @@ namespace UnityEngine
 
 			iTween.Step();
 
-			foreach (var d in destroys.Where(d => d.due <= Time.time + 1e-4f).ToList())
+			foreach (var d in destroys.Where(d => Due(d.due)).ToList())
 			{
 				destroys.Remove(d);
 				if (d.obj is GameObject g) Remove(g);
@@ -156,6 +156,9 @@ namespace UnityEngine
 			Time.Advance();
 			Input.EndFrame();
 		}
+
+		/// <summary>A time is due once this frame's time has reached it, give or take float rounding.</summary>
+		static bool Due(float time) => time <= Time.time + 1e-4f;
 
 		/// <summary>Sends a message to every script on the object; false when none has the method.</summary>
 		public static bool Send(GameObject g, string method, object[] args)
