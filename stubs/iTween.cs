@@ -52,10 +52,10 @@ public class iTween
 	static Vector3 Amount(Hashtable a) => With(a, a["amount"] is Vector3 v ? v : Vector3.zero, "amount");
 	static bool Local(Hashtable a) => a["islocal"] is bool b && b;
 
-	static void Add(GameObject target, Hashtable args, Action begin, Action<float> apply)
+	/// <summary>Starts a tween; a holds the call's keys in lower case.</summary>
+	static void Add(GameObject target, Hashtable a, Action begin, Action<float> apply)
 	{
 		if (target == null) return;
-		var a = Lower(args);
 		var t = new Tween
 		{
 			target = target, args = a, begin = begin, apply = apply,
@@ -120,7 +120,7 @@ public class iTween
 			set(start);
 			begin = null;
 		}
-		Add(target, args, begin, f => set(f >= 1 ? stop : Vector3.Lerp(start, stop, f)));
+		Add(target, a, begin, f => set(f >= 1 ? stop : Vector3.Lerp(start, stop, f)));
 	}
 
 	public static void MoveTo(GameObject target, Hashtable args) =>
@@ -133,7 +133,7 @@ public class iTween
 		var a = Lower(args);
 		var tr = target.transform;
 		Vector3 start = default, stop = default;
-		Add(target, args, () => { start = tr.position; stop = start + tr.rotation * Amount(a); },
+		Add(target, a, () => { start = tr.position; stop = start + tr.rotation * Amount(a); },
 			f => tr.position = f >= 1 ? stop : Vector3.Lerp(start, stop, f));
 	}
 
@@ -151,7 +151,7 @@ public class iTween
 		var tr = target.transform;
 		bool local = Local(a);
 		Vector3 start = default, stop = default;
-		Add(target, args, () =>
+		Add(target, a, () =>
 		{
 			start = local ? tr.localEulerAngles : tr.eulerAngles;
 			var e = end(tr, a);
@@ -173,9 +173,10 @@ public class iTween
 	static void TurnBy(GameObject target, Hashtable args, float unit)
 	{
 		var tr = target.transform;
-		var amount = Amount(Lower(args)) * unit;
+		var a = Lower(args);
+		var amount = Amount(a) * unit;
 		float done = 0;
-		Add(target, args, null, f =>
+		Add(target, a, null, f =>
 		{
 			tr.Rotate(amount * (f - done));
 			done = f;
@@ -198,7 +199,7 @@ public class iTween
 			start = tr.localScale = With(a, tr.localScale, "scale");
 			begin = null;
 		}
-		Add(target, args, begin, f => tr.localScale = f >= 1 ? stop : Vector3.Lerp(start, stop, f));
+		Add(target, a, begin, f => tr.localScale = f >= 1 ? stop : Vector3.Lerp(start, stop, f));
 	}
 
 	public static void ScaleTo(GameObject target, Hashtable args) => Scale(target, args, false);
@@ -213,7 +214,7 @@ public class iTween
 		var amount = Amount(a);
 		Vector3 origin = default;
 		Action<Vector3> set = v => { if (local) tr.localPosition = v; else tr.position = v; };
-		Add(target, args, () => origin = local ? tr.localPosition : tr.position, f =>
+		Add(target, a, () => origin = local ? tr.localPosition : tr.position, f =>
 		{
 			float k = 1 - f;
 			set(origin + new Vector3(UnityEngine.Random.Range(-amount.x, amount.x) * k,
@@ -227,7 +228,7 @@ public class iTween
 		var a = Lower(args);
 		var materials = Engine.Tree(target).Select(g => g.GetComponent<Renderer>()).Where(r => r != null).Select(r => r.material).ToList();
 		float start = 0, stop = F(a["alpha"] ?? a["amount"]);
-		Add(target, args, () => start = materials.Count > 0 ? materials[0].color.a : 0, f =>
+		Add(target, a, () => start = materials.Count > 0 ? materials[0].color.a : 0, f =>
 		{
 			foreach (var m in materials) m.color.a = start + (stop - start) * f;
 		});
@@ -239,7 +240,7 @@ public class iTween
 		var a = Lower(args);
 		float start = F(a["from"]), stop = F(a["to"]);
 		var receiver = a["onupdatetarget"] as GameObject ?? target;
-		Add(target, args, null, f => Engine.Send(receiver, (string)a["onupdate"], new object[] { start + (stop - start) * f }));
+		Add(target, a, null, f => Engine.Send(receiver, (string)a["onupdate"], new object[] { start + (stop - start) * f }));
 	}
 
 	public static void CameraFadeAdd() { }
