@@ -1,9 +1,8 @@
 // The two endings that globalvars.ENDLEVEL loads after level 6: level7, and level8 once all nine
 // tablet pieces are saved. Not level scenes with the HUD: ROOT with globalvars and gameOVER's tally
 // (score with item weights and time bonus, the time, the counts), the pointer, the caption that
-// follows it (mousefollow), testcredits, which
-// opens the CREDITS popup, and the restart button, whose press calls CLICKGAMEOVER on ROOT
-// (`press ROOT CLICKGAMEOVER`): the intro loads with level 1 saved.
+// follows it (mousefollow) and testcredits, which opens the CREDITS popup. Restarting calls
+// CLICKGAMEOVER on ROOT (`press ROOT CLICKGAMEOVER`): the intro loads with level 1 saved.
 using UnityEngine;
 
 public static partial class Scenes
@@ -22,6 +21,5 @@ public static partial class Scenes
 		Picture("POINTER");
 		Label("OVERTEXT").gameObject.AddComponent<mousefollow>();
 		Obj("CREDITSOPENER").AddComponent<testcredits>();
-		Label("RESTART", null, "PLAY AGAIN");
 	}
 }

@@ -50,7 +50,7 @@ public static partial class Scenes
 		var lockpick = Obj("LOCKPICKUI");
 		Picture("pickbar", lockpick);
 		Picture("movingbar", lockpick);
-		Label("lockpickedtext", lockpick, "LOCK PICKED");
+		Label("lockpickedtext", lockpick);
 
 		Hit("HITQUAD", null, 0, 0, 100);
 		Hit("BACK", null, 0, -5, 0);

@@ -26,22 +26,21 @@ public static partial class Scenes
 				Placeholders(Engine.Objects());
 			});
 		}
-		Engine.AddPrefab("CREDITS", Popup("CREDITS", "CREDITS", "A first-person horror adventure. Design, art, code and sound by the studio."));
-		var howtoplay = Popup("HOWTOPLAY", "HOW TO PLAY", "Click where you want to go or what you want to take. Hold the left and right edges to turn. Open the inventory to choose an item, then click where to use it.");
+		Engine.AddPrefab("CREDITS", Popup("CREDITS"));
+		var howtoplay = Popup("HOWTOPLAY");
 		Hit("RESET", howtoplay).AddComponent<titleresetvars>();
 		Engine.AddPrefab("HOWTOPLAY", howtoplay);
-		var quit = Popup("QUIT", "QUIT", "Quit to the title? Progress is saved at the start of each level.");
+		var quit = Popup("QUIT");
 		Hit("QUITYES", quit).AddComponent<quittomenu>();
 		Engine.AddPrefab("QUIT", quit);
-		Engine.AddPrefab("PAUSE", Popup("PAUSE", "PAUSED", "The game is paused."));
+		Engine.AddPrefab("PAUSE", Popup("PAUSE"));
 	}
 
-	/// <summary>A popup: a heading, a text and a close button that carries closeme.</summary>
-	static GameObject Popup(string name, string heading, string text)
+	/// <summary>A popup: a heading with its name and a close button that carries closeme.</summary>
+	static GameObject Popup(string name)
 	{
 		var root = Obj(name);
-		Label(name + "HEADING", root, heading);
-		Label(name + "TEXT", root, text);
+		Label(name + "HEADING", root, name);
 		Hit("CLOSE", root).AddComponent<closeme>();
 		return Prefab(root);
 	}
@@ -122,6 +121,5 @@ public static partial class Scenes
 		Picture("POINTER");
 		Hit("muteBUTTON", null, 5, -3, 0).AddComponent<Image>();
 		Obj("PUBLISHERLINK", null, -5, -3, 0).AddComponent<CLICKSOLDARIOLINK>();
-		Label("TITLETEXT", null, "START   CREDITS   HOW TO PLAY   MORE GAMES   WALKTHROUGH");
 	}
 }

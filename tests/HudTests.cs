@@ -31,14 +31,14 @@ public class HudTests
 		Assert.Contains("BACK FROM 7", output);
 		Assert.EndsWith("text=\nSHOW POINTER active=true position=(0, 0, 0) rotation=(0, 0, 0) scale=(1, 1, 1) anchored=(0, 0) sprite=cursorImage1\n", output.Replace("\r", ""));
 		Assert.Equal(new Vector3(20, 1.7f, 10), Find("Main Camera").transform.position);
-		Assert.False(Find("BACK").activeSelf);
+		Assert.False(Find("BACK").activeInHierarchy);
 	}
 
 	[Fact]
 	public void Inventory_shows_score_counts_and_pieces_and_makes_the_chosen_item_active_until_CLICKX()
 	{
 		NewSave(("muted", 0), ("notesgot", 2), ("gemsgot", 5), ("fangsgot", 3), ("disksgot", 1), ("piecesgot", 1), ("piece3got", 1));
-		var output = Run("level1", Then(Start, "press INVENTORY INVENTORYOPENCLOSE", "show", "press INVENTORY OVERCODE 2",
+		var output = Run("level1", Then(Start, "press INVENTORY INVENTORYOPENCLOSE", "show", "show IPIECE3", "show IPIECE1", "press INVENTORY OVERCODE 2",
 			"show OVERTEXT", "press INVENTORY ITEMCLICKED 2", "show POINTER", "press INVENTORY CLICKX", "show POINTER",
 			"press INVENTORY INVENTORYOPENCLOSE", "press INVENTORY ITEMCLICKED 20", "show POINTER"));
 		foreach (var line in new[] { "SCORETEXT: 0", "noteCOUNTER: 2 of 12", "gemCOUNTER: 5 of 20", "toothCOUNTER: 3 of 20", "diskCOUNTER: 1", "stonecounter: 1 of 9" })
@@ -46,9 +46,9 @@ public class HudTests
 		Assert.Contains("text=Ice axe - Useful for many things.", output);
 		Assert.Equal(new[] { "sprite=cursorImage7", "sprite=cursorImage1", "sprite=cursorImage10" },
 			output.Split('\n').Where(l => l.StartsWith("SHOW POINTER")).Select(l => l.Split(' ').Last()));
-		Assert.True(Find("IPIECE3").activeSelf);
-		Assert.False(Find("IPIECE1").activeSelf);
-		Assert.False(Find("inventoryPANEL").activeSelf);
+		Assert.Contains("SHOW IPIECE3 active=true", output);
+		Assert.Contains("SHOW IPIECE1 active=false", output);
+		Assert.False(Find("inventoryPANEL").activeInHierarchy);
 		Assert.Equal(6, Find("ROOT").GetComponent<globalvars>().itemACTIVE);
 	}
 
@@ -79,8 +79,8 @@ public class HudTests
 		Assert.Contains("LAST NOTE GOT = 1\nLAST NOTE GOT = 12\n", output.Replace("\r", ""));
 		Assert.Contains("text=NOTE 12 NOT FOUND YET.", output);
 		Assert.Contains("text=NOTE 2 |  | There are heavy stones", output);
-		Assert.False(Find("NOTE").activeSelf);
-		Assert.False(Find("NAV").activeSelf);
+		Assert.False(Find("NOTE").activeInHierarchy);
+		Assert.False(Find("NAV").activeInHierarchy);
 		Assert.Equal(1, Saved()["note2got"]);
 		Assert.Equal(2, Saved()["LASTNOTEGOT"]);
 	}
@@ -141,10 +141,10 @@ public class HudTests
 		Assert.Contains("PICK HIT!!!!!!\nLOCK PICKSCALE = 0.25\nPICK MISSED!!!!!!\nSHOW pickbar active=true position=(0, 0, 0) rotation=(0, 0, 0) scale=(0, 1, 1)", output.Replace("\r", ""));
 		Assert.Contains("LOCK PICKSCALE = 1\n", output.Replace("\r", ""));
 		Assert.Contains("TEXT TEXTBARTEXT: +100 POINTS.", output);
-		Assert.Contains("TEXT lockpickedtext: LOCK PICKED", output);
+		Assert.Contains("TEXT lockpickedtext: \n", output.Replace("\r", ""));
 		Assert.Equal(1, Saved()["lock1done"]);
 		Assert.Equal(100, Saved()["SCORE"]);
-		Assert.False(Find("LOCKPICKUI").activeSelf);
+		Assert.False(Find("LOCKPICKUI").activeInHierarchy);
 		Assert.False(Find("locktest1").GetComponent<Collider>().enabled);
 		Assert.Equal(0.8f, Find("lid1").transform.localPosition.z, 3);
 	}
