@@ -33,10 +33,6 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 	private object clicked;
 	
 	/// <summary>
-	/// Range(1, randomMAX) with ints excludes the maximum, so with 6 it yields 1 to 5, one per
-	/// button.
-	/// </summary>
-	/// <summary>
 	/// Shows the symbol for randomCHOICE on the centre and, while the puzzle is unsolved, draws a
 	/// new one 2 s later, so each of the five buttons gets its turn.
 	/// </summary>
@@ -50,6 +46,10 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 		}
 	}
 	
+	/// <summary>
+	/// Range(1, randomMAX) with ints excludes the maximum, so with 6 it yields 1 to 5, one per
+	/// button.
+	/// </summary>
 	public virtual void getRANDOM()
 	{
 		randomCHOICE = UnityEngine.Random.Range(1, randomMAX);
