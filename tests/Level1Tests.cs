@@ -22,7 +22,7 @@ public class Level1Tests
 		Assert.Contains("SHOW monolith1 active=true position=(40, -4, 20)", output);
 		Assert.Contains("TEXT TEXTBARTEXT: Click the left and right edges to turn around while standing in the middle.", output);
 		Assert.Contains("SHOW monolith1 active=true position=(40, 0, 20)", output);
-		Assert.False(Find("NOTE").activeSelf);
+		Assert.False(Find("NOTE").activeInHierarchy);
 		Assert.Equal(5, Engine.Objects().Count(g => g.name == "MONOSMOKE1(Clone)"));
 		Assert.Contains("monolithrise", AudioSource.played);
 	}
@@ -33,8 +33,8 @@ public class Level1Tests
 		Run("level1", "wait 1", "press ROOT CLICKANYWHERE", "click ROCK1", "press INVENTORY INVENTORYOPENCLOSE",
 			"press INVENTORY ITEMCLICKED 2", "click ROCK1", "click ROCK1", "click ROCK1", "click ROCK1");
 		var rock = Find("ROCK1").transform;
-		Assert.False(rock.Find("rock").gameObject.activeSelf);
-		Assert.True(rock.Find("rock_shards").gameObject.activeSelf);
+		Assert.False(rock.Find("rock").gameObject.activeInHierarchy);
+		Assert.True(rock.Find("rock_shards").gameObject.activeInHierarchy);
 		Assert.Equal(new[] { "axehit", "axehit", "breakrock" }, AudioSource.played.Where(c => c == "axehit" || c == "breakrock"));
 		Assert.Equal("breakrock", Find("ROCK1").GetComponent<Animation>().playing);
 		Assert.Null(Find("ROCK1").GetComponent<Collider>());
@@ -62,6 +62,6 @@ public class Level1Tests
 
 		Run("level1", "wait 1");
 		Assert.All(new[] { "DISK1", "DISK2", "DISK3", "DISK4", "DISK5" }, disk => Assert.Null(Find(disk)));
-		Assert.True(Find("diskinplace3").activeSelf);
+		Assert.True(Find("diskinplace3").activeInHierarchy);
 	}
 }

@@ -107,8 +107,8 @@ public class Level5Tests
 		var output = Run("level5", "wait 2", "press ROOT CLICKANYWHERE", "click CAM7HIT", "wait 1", "click CUBE1");
 		Assert.Contains("TALL DOOR 2 UNLOCKED!!", output);
 		Assert.DoesNotContain("CUBE 1 pressed", output);
-		Assert.All(new[] { "headcollect1", "headcollect2", "headcollect3", "headcollect4" }, h => Assert.False(Find(h).activeSelf));
-		Assert.All(new[] { "DISK1IN", "DISK2IN", "DISK3IN", "DISK4IN" }, d => Assert.True(Find(d).activeSelf));
+		Assert.All(new[] { "headcollect1", "headcollect2", "headcollect3", "headcollect4" }, h => Assert.False(Find(h).activeInHierarchy));
+		Assert.All(new[] { "DISK1IN", "DISK2IN", "DISK3IN", "DISK4IN" }, d => Assert.True(Find(d).activeInHierarchy));
 		Assert.All(new[] { 1, 2, 3, 4 }, i => Assert.True(Find("headmesh" + i).GetComponent<Renderer>().enabled));
 		Assert.Equal(82.8f, Find("DOORROTATE1").transform.eulerAngles.y, 2);
 		Assert.Equal(277.2f, Find("DOORROTATE2").transform.eulerAngles.y, 2);

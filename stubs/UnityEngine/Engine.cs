@@ -28,7 +28,6 @@ namespace UnityEngine
 		static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 		static int sceneIndex = -1, pendingScene = -1;
 		public static bool quit;
-		public static string sceneName => sceneIndex < 0 ? "" : scenes[sceneIndex].name;
 		internal static int loadedLevel => sceneIndex;
 
 		/// <summary>Forgets every object, scene, prefab and pending call, as a fresh start of the game.</summary>

@@ -20,7 +20,6 @@ namespace UnityEngine
 			return aNull || bNull ? aNull && bNull : ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) => !(a == b);
-		public static implicit operator bool(Object o) => o != null;
 		public override bool Equals(object o) => o is Object other ? this == other : o == null && destroyed;
 		public override int GetHashCode() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
 		public override string ToString() => name + " (" + GetType().Name + ")";
@@ -52,7 +51,6 @@ namespace UnityEngine
 
 		internal void Attach(Component c) { c.gameObject = this; components.Add(c); }
 
-		public bool activeSelf => active;
 		public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 		public void SetActive(bool value) => active = value;
 
@@ -67,7 +65,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public void SendMessage(string method) => SendMessage(method, null);
 		public void SendMessage(string method, object value)
 		{
 			if (!Engine.Send(this, method, value == null ? new object[0] : new[] { value }))
@@ -85,11 +82,8 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-		public Component GetComponent(string type) => gameObject.GetComponent(type);
 		public void SendMessage(string method) => gameObject.SendMessage(method, null);
-		public void SendMessage(string method, object value) => gameObject.SendMessage(method, value);
 	}
 
 	public class Behaviour : Component

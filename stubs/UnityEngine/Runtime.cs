@@ -20,7 +20,7 @@ namespace UnityEngine
 		internal static void Reset() { frames = 0; timeScale = 1; }
 	}
 
-	public enum KeyCode { None, Space, Escape }
+	public enum KeyCode { Space, Escape }
 
 	/// <summary>The mouse and keys, as the player sets them for one frame.</summary>
 	public static class Input
@@ -168,14 +168,9 @@ namespace UnityEngine
 		/// <summary>The names of the clips played, in order, by every source.</summary>
 		public static readonly List<string> played = new List<string>();
 		public AudioClip clip;
-		public bool isPlaying;
 
-		public void Play()
-		{
-			isPlaying = true;
-			played.Add(clip?.name);
-		}
-		public void Stop() => isPlaying = false;
+		public void Play() => played.Add(clip?.name);
+		public void Stop() { }
 		public void PlayOneShot(AudioClip clip, float volume) => played.Add(clip?.name);
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => played.Add(clip?.name);
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position, float volume) => played.Add(clip?.name);
@@ -202,8 +197,7 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public float duration = 5, startLifetime = 5;
-		public bool isPlaying;
-		public void Play() => isPlaying = true;
+		public void Play() { }
 	}
 }
 

@@ -1,10 +1,9 @@
 // Stand-in for UnityEngine.UI (Graphic, Text, Image) and UnityEngine.EventSystems (EventSystem): they
-// keep the text, sprite, colour and anchored position that the scripts set; nothing is drawn.
+// keep the text, sprite and anchored position that the scripts set; nothing is drawn.
 namespace UnityEngine.UI
 {
 	public class Graphic : Behaviour
 	{
-		public Color color = Color.white;
 		public RectTransform rectTransform => (RectTransform)transform;
 	}
 
