@@ -13,12 +13,14 @@ public static partial class Scenes
 		Obj("TEMPvars").AddComponent<tempvars>();
 		Spots("CAM1", "CAM2", "CAM3", "CAM4", "CAM5", "CAM6", "CAM7", "CAM8", "CAM9", "CAM10", "CAM11", "CAM12", "CAM13", "CAM14", "CAM15", "CAM16");
 
-		// The crushing room: the door, the walls and spikes, the eyes that open the door.
+		// The crushing room: the door, the walls and spikes, the eyes that open the door. The two
+		// walls face each other, so each one's local -x points at the middle, and each spike bar
+		// rides on its wall.
 		Obj("door1", null, 0, 0, 6);
-		Obj("leftblock", null, -4, 0, 0);
-		Obj("rightblock", null, 4, 0, 0);
-		Obj("spikesleft", null, -3, 0, 0);
-		Obj("spikesright", null, 3, 0, 0);
+		var leftblock = Obj("leftblock", null, -6, 0, 0);
+		leftblock.transform.localEulerAngles = new Vector3(0, 180, 0);
+		Obj("spikesleft", leftblock);
+		Obj("spikesright", Obj("rightblock", null, 6, 0, 0));
 		Obj("blood1", null, 0, 0, -2);
 		Hit("lefteye", null, -1, 2, 6).AddComponent<Renderer>();
 		Hit("righteye", null, 1, 2, 6).AddComponent<Renderer>();

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 using static Play;
@@ -40,7 +41,8 @@ public class Level3Tests
 	[Fact]
 	public void Walls_crush_a_player_who_misses_the_eyes_and_the_retry_ends_on_the_left_route_in_level_4()
 	{
-		var output = Run("level3", [ "wait 0.5", "press ROOT CLICKANYWHERE", "wait 9.2", "show TEXTBARTEXT", "wait 5",
+		var output = Run("level3", [ "wait 0.5", "press ROOT CLICKANYWHERE", "wait 9.2", "show TEXTBARTEXT",
+			"show leftblock", "show spikesleft", "show rightblock", "show spikesright", "wait 5",
 			"wait 0.5", "press ROOT CLICKANYWHERE", "click lefteye", "click righteye", "wait 2.2",
 			"click CHOOSECHAT", "wait 1.2", "press INVENTORY INVENTORYOPENCLOSE", "press INVENTORY ITEMCLICKED 1",
 			"click CHOOSECHAT", "show TEXTBARTEXT", "click CHOOSECHAT", "click BACK", "wait 1.2",
@@ -50,6 +52,9 @@ public class Level3Tests
 			"click LEFT4", "wait 3.2", "click SWITCH1", "wait 10", "click SWITCH1", "click SWITCH2",
 			"click NOTE6", "press ROOT CLICKANYWHERE", "click EXIT", "wait 6.5" ]);
 		Assert.Contains("text=You didn't make it out alive. Prepare to retry!", output);
+		// The facing walls close in from x = ±6, each with its spike bar 3 nearer the middle.
+		foreach (var (name, x) in new[] { ("leftblock", -3.95f), ("spikesleft", -0.95f), ("rightblock", 3.95f), ("spikesright", 0.95f) })
+			Assert.Equal(x, float.Parse(Regex.Match(output, "SHOW " + name + @" active=true position=\(([-\d.]+)").Groups[1].Value), 0.05f);
 		Assert.Equal(2, Count(output, "LOAD level3"));
 		Assert.Contains("text=You killed the poor suffering wretch!", output);
 		Assert.Equal(1, Count(output, "KILL DUDE"));
