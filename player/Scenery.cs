@@ -1,5 +1,6 @@
-// A level's scenery: the ambient movers, spinners and scrollers that sit in a scene and do their
-// work with no script looking them up, set as the Inspector would.
+// A level's scenery: the ambient movers, spinners and scrollers, and a hidden object that a click
+// collects (COLLECTHO), that sit in a scene and do their work with no script looking them up, set
+// as the Inspector would.
 using UnityEngine;
 
 public static partial class Scenes
@@ -36,5 +37,6 @@ public static partial class Scenes
 		slab.distance = 2;
 		slab.timetomove = 1;
 		slab.CAM = 1;
+		Hit("HIDDENOBJECT", null, 3, 0, 8).AddComponent<COLLECTHO>();
 	}
 }
