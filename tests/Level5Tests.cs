@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 using static Play;
@@ -11,7 +12,8 @@ public class Level5Tests
 	[Fact]
 	public void Level_5_plays_through_heads_doors_disks_dials_and_spikes_to_the_fight_and_loads_level_6()
 	{
-		var c = new List<string> { "wait 1", "press ROOT CLICKANYWHERE" };
+		// The spikes: down from the start, up after 2 s, down again 2 s later, with their sounds.
+		var c = new List<string> { "show SPIKES1", "wait 2.5", "show SPIKES1", "wait 2", "show SPIKES1", "show", "press ROOT CLICKANYWHERE" };
 		void Go(string hit) => c.AddRange(new[] { "click " + hit, "wait 1" });
 		void Item(int slot) => c.AddRange(new[] { "press INVENTORY INVENTORYOPENCLOSE", "press INVENTORY ITEMCLICKED " + slot });
 		// Lock picking: each press lands when the sweeping bar is in the middle band; the waits are
@@ -79,6 +81,8 @@ public class Level5Tests
 		c.AddRange(new[] { "click FANG8", "trigger SPIKES1", "show", "click CAM12HIT", "wait 16.3" });
 
 		var output = Run("level5", c.ToArray());
+		Assert.Equal(new[] { "-1", "0", "-1" }, Regex.Matches(output, @"SHOW SPIKES1 active=true position=\(0, (-?\d), 5\)").Select(m => m.Groups[1].Value));
+		Assert.Matches("SOUNDS .*SPIKEUP.*SPIKEDOWN", output);
 		Assert.Equal(4, output.Split('\n').Count(l => l.TrimEnd('\r') == "LOCK PICKSCALE = 1"));
 		Assert.Contains("TEXT TEXTBARTEXT: SOMETHING UNLOCKED SOMEWHERE.", output);
 		Assert.Contains("TALL DOOR 2 UNLOCKED!!", output);

@@ -10,11 +10,13 @@ public class TitleTests
 	[Fact]
 	public void Intro_tweens_the_logo_opens_the_studio_page_once_and_loads_the_title_after_4_seconds()
 	{
-		var output = Run(null, "wait 1.5", "show LOGO", "click LOGO", "click LOGO", "wait 2.5");
+		// The last two shows come 3.9 s and 4.1 s after the start: the logo is still there, then gone.
+		var output = Run(null, "wait 1.5", "show LOGO", "click LOGO", "click LOGO", "wait 2.23", "show LOGO", "wait 0.17", "show LOGO");
 		Assert.Contains("SHOW LOGO active=true position=(0, 0, 2.1)", output);
 		Assert.Equal(1, Count(output, "OPEN URL https://play.google.com/store/apps/developer?id=Example%20Studio"));
+		Assert.Equal(2, Count(output, "SHOW LOGO active=true"));
 		Assert.Contains("LOAD title", output);
-		Assert.InRange(Time.time, 4f, 4.3f);
+		Assert.Contains("no object LOGO", output);
 	}
 
 	[Fact]
@@ -67,11 +69,12 @@ public class TitleTests
 	public void Reset_button_zeroes_every_saved_field()
 	{
 		NewSave(("muted", 1), ("LEVELNUM", 5), ("SCORE", 70), ("gem3got", 1), ("piecesgot", 4), ("lock2done", 1));
-		Run("title", "press TITLECONTROL SHOWHOWTOPLAY", "press RESET CLICKRESET");
+		var output = Run("title", "press TITLECONTROL SHOWHOWTOPLAY", "show RESET", "press RESET CLICKRESET", "show RESET");
 		var saved = Saved();
 		Assert.All(new[] { "muted", "SCORE", "gem3got", "piecesgot", "lock2done" }, key => Assert.Equal(0, saved[key]));
 		Assert.Equal(1, saved["LEVELNUM"]);
-		Assert.Null(Find("RESET"));
+		Assert.Contains("SHOW RESET active=true", output);
+		Assert.EndsWith("no object RESET\n", output.Replace("\r", ""));
 	}
 
 	[Fact]
