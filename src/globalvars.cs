@@ -255,7 +255,7 @@ public class globalvars : MonoBehaviour {
         CONTROLSREVERSED = false;
         NOTENAV = 0;
         // ENDLEVEL compares ROUTE against "LEFT" and "RIGHT" exactly, case included.
-        ROUTE = "left";
+        ROUTE = "LEFT";
 		falling = 0;
 		
 		LEVEL1STARTED = 0;

@@ -64,5 +64,13 @@ public class Level3Tests
 		var saved = Saved();
 		Assert.Equal((4, 1, 1, 1, 1), (saved["LEVELNUM"], saved["lock3done"], saved["piece1got"], saved["fang3got"], saved["note6got"]));
 		Assert.Equal(50 + 50 + 50 + 100 + 100, saved["SCORE"]);
+
+		// The testing key 9 skips the level on the default route, the left one.
+		NewSave(("muted", 0), ("LEVELNUM", 3));
+		Run("level3", "wait 0.5");
+		Find("ROOT").GetComponent<globalvars>().TESTING = 1;
+		Input.key = "9";
+		Engine.Frame();
+		Assert.Equal(4, Saved()["LEVELNUM"]);
 	}
 }
