@@ -47,7 +47,8 @@ public class timerScript : UnityEngine.MonoBehaviour
     public virtual void unpauseTimer()
     {
         this.timeron = true;
-        this.startTime = this.overallTime - this.currentTime;
+        this.overallTime = UnityEngine.Time.time;
+        this.startTime = this.overallTime - this.currentTime + this.timeloaded;
     }
 
     public virtual void stopTimer()

@@ -128,6 +128,13 @@ public class HudTests
 
 		NewSave(("muted", 0), ("LEVELNUM", 2), ("totalsecondssaved", 100));
 		Assert.Contains("text=01:41", Run("level2", "wait 1.5", "show TIMERTEXT"));
+		// Paused for 2 s, the timer goes on from where it stopped.
+		var timer = Find("TIMERTEXT").GetComponent<timerScript>();
+		timer.pauseTimer();
+		for (int i = 0; i < 60; i++) Engine.Frame();
+		timer.unpauseTimer();
+		Engine.Frame();
+		Assert.Equal("01:41", timer.textTime);
 	}
 
 	[Fact]
