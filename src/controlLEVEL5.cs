@@ -89,23 +89,20 @@ public class controlLEVEL5 : MonoBehaviour {
 	public tempvars TEMPvars;
 
 	/// <summary>
-	/// Opens tall door 1 on exactly the third cube press. Setting cubespressed to 4 keeps this from
+	/// Unlocks tall door 1 on exactly the third cube press. Setting cubespressed to 4 keeps this from
 	/// firing again, and a fourth or later press only raises the count past 3, so the block never
-	/// reruns. The count is not saved, but the door flag is.
+	/// reruns. Neither is saved; the door flag is saved when the door is opened.
 	/// </summary>
 	public virtual void CHECKCUBES()
 	{
 
-		// The talldoor1unlocked check matters because cubespressed is not persisted; after a
-		// reload the cube clicks are already blocked by TALLDOOR1OPEN in CHECKCLICKS.
+		// The talldoor1unlocked check matters because cubespressed is not persisted; once the
+		// door is open, the cube clicks are blocked by TALLDOOR1OPEN in CHECKCLICKS.
 		if(cubespressed == 3 && talldoor1unlocked == false)
 
 		{
 			cubespressed =4;
 			talldoor1unlocked=true;
-			VARS.TALLDOOR1OPEN=1;
-			PlayerPrefs.SetInt("TALLDOOR1OPEN", 1);
-			PlayerPrefs.Save();
 			VARS.SHOWTEXTBAR(3, "SOMETHING UNLOCKED SOMEWHERE.");
 		}
 

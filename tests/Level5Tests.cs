@@ -46,7 +46,7 @@ public class Level5Tests
 		Go("CAM8HIT");
 		Go("CAM7HIT");
 		Go("CAM4HIT");
-		c.AddRange(new[] { "click GEM7", "click TABLET5", "click doortall1" });
+		c.AddRange(new[] { "click GEM7", "click TABLET5", "hover doortall1", "hover doortall1", "show OVERTEXT", "click doortall1" });
 		Go("CAM5HIT");
 		c.Add("click FANG6");
 		Pick("CAM6HIT", 0, 23, 22, 24);
@@ -86,6 +86,7 @@ public class Level5Tests
 		Assert.Equal(4, output.Split('\n').Count(l => l.TrimEnd('\r') == "LOCK PICKSCALE = 1"));
 		Assert.Contains("TEXT TEXTBARTEXT: SOMETHING UNLOCKED SOMEWHERE.", output);
 		Assert.Contains("TALL DOOR 2 UNLOCKED!!", output);
+		Assert.Contains("text=Perhaps it will open now.", output);
 		Assert.Contains("SHOW secret1 active=true position=(0, 7.2, 0)", output);
 		Assert.Contains("TEXT TEXTBARTEXT: SOMETHING OPENED JUST OUTSIDE THE CELL.", output);
 		Assert.Contains("TEXT TEXTBARTEXT: -10 POINTS.", output);
