@@ -30,9 +30,8 @@ public class SHOWSOMETEXT : MonoBehaviour {
 		TEXTobject.transform.localScale = textScale;
 		// SET THE GAMEOBJECT
 		TEXTgameobject = TEXTobject.gameObject;
-		// REMOVETEXT destroys whichever object tagged texttag it finds first, which need not be
-		// the one made here when several overlap.
-		Invoke("REMOVETEXT",time2show);
+		// Destroys this text itself, not the first one tagged texttag, when several overlap.
+		Destroy(TEXTgameobject,time2show);
 	}
 	public virtual void SHOWSTUFF () {
 	}
