@@ -4,8 +4,9 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-// The level HUD that every level shares (jobs 10 to 16 and the inventory's mute button), played in
-// level 1; the later levels add no tests of their own for these.
+// The level HUD that every level shares (looking and moving, the inventory, notes, collectables,
+// score, timer, lock picking and the inventory's mute button), played in level 1; the later levels
+// add no tests of their own for these.
 public class HudTests
 {
 	public HudTests() => NewSave();
