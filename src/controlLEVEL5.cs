@@ -1695,8 +1695,7 @@ public class controlLEVEL5 : MonoBehaviour {
 	/// <summary>
 	/// Entry point that wires this level from objects found by name; every GameObject.Find below
 	/// returns null if the scene lacks that name, and the later SetActive or GetComponent call then
-	/// throws. Nothing here runs unless something invokes Main, since it is not a Unity message
-	/// name.
+	/// throws. Main runs once before the first Update, as Start does.
 	/// </summary>
 	public virtual void Main()
 	{
