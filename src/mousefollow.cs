@@ -20,13 +20,11 @@ public class mousefollow : MonoBehaviour
         // This assumes the caption is anchored at the bottom center with an unscaled canvas, so
         // only x needs recentering.
         OVERTEXT.rectTransform.anchoredPosition = Input.mousePosition;
-        var num = OVERTEXT.rectTransform.anchoredPosition.x - Screen.width / 2;
         Vector2 textPosition = OVERTEXT.rectTransform.anchoredPosition;
-        textPosition.x = num;
+        textPosition.x = OVERTEXT.rectTransform.anchoredPosition.x - Screen.width / 2;
         OVERTEXT.rectTransform.anchoredPosition = textPosition;
-        var num2 = OVERTEXT.rectTransform.anchoredPosition.y + 30;
         textPosition = OVERTEXT.rectTransform.anchoredPosition;
-        textPosition.y = num2;
+        textPosition.y = OVERTEXT.rectTransform.anchoredPosition.y + 30;
         OVERTEXT.rectTransform.anchoredPosition = textPosition;
         OVERTEXT.text = global.DESCRIPTION;
     }
