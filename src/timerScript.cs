@@ -17,7 +17,7 @@ public class timerScript : UnityEngine.MonoBehaviour
     public virtual void wait1sec()
     {
         this.timeloaded = this.VARS.totalsecondssaved;
-        UnityEngine.MonoBehaviour.print(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("TIME LOADED = ", this.timeloaded));
+        UnityEngine.MonoBehaviour.print("TIME LOADED = " + this.timeloaded);
     }
 
     public virtual void OnGUI()
