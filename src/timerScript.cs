@@ -22,8 +22,7 @@ public class timerScript : UnityEngine.MonoBehaviour
 
     public virtual void OnGUI()
     {
-        global::System.Boolean toggle = true;
-        if (this.timeron == toggle)
+        if (this.timeron == true)
         {
             // Saved seconds are added to the time elapsed since Start. For example, 125.7 gives
             // minutes 2 and seconds 5, shown as "02:05".
