@@ -61,7 +61,7 @@ public class timerScript : UnityEngine.MonoBehaviour
         this.VARS = (globalvars)UnityEngine.GameObject.Find("ROOT").GetComponent(typeof(globalvars));
         this.totalseconds = 0;
         this.timertextObject = (UnityEngine.UI.Text)UnityEngine.GameObject.Find("TIMERTEXT").GetComponent(typeof(UnityEngine.UI.Text));
-        this.Invoke("wait1sec", (System.Single)(0.5F));
+        this.Invoke("wait1sec", 0.5F);
     }
 
     public globalvars VARS;
