@@ -7,21 +7,21 @@ public class tempvars : UnityEngine.MonoBehaviour
 {
     public virtual void DESTROYVARS()
     {
-        UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+        UnityEngine.Object.Destroy(this.transform.gameObject);
     }
 
     public virtual void Main()
     {
         // Must come before the duplicate check so the first copy is kept once a new scene brings
         // in another.
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((UnityEngine.Component)((UnityEngine.Component)this).transform).gameObject);
+        UnityEngine.Object.DontDestroyOnLoad(this.transform.gameObject);
         // The count includes this object, so any value above 1 means an earlier copy already
         // exists.
-        if (((global::System.Array)UnityEngine.Object.FindObjectsOfType(this.GetType())).Length > 1)
+        if (UnityEngine.Object.FindObjectsOfType(this.GetType()).Length > 1)
         {
             // Destroy is deferred to the end of the frame, so the resets below still run on the
             // copy being removed.
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+            UnityEngine.Object.Destroy(this.gameObject);
         }
         // All progress starts at zero for a fresh copy.
         levelplayed = 0;
