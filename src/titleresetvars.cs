@@ -10,7 +10,7 @@ public class titleresetvars : UnityEngine.MonoBehaviour
             this.NEWlevelloaded = true;
             this.VARS.resetALLVARS();
             UnityEngine.MonoBehaviour.print("HOW TO RESET ALL CLICKED!!!!");
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+            UnityEngine.Object.Destroy(this.gameObject);
         }
     }
 
