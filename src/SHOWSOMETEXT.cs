@@ -18,7 +18,7 @@ public class SHOWSOMETEXT : MonoBehaviour {
 		ypos -= 10;
 		yield return new WaitForSeconds(delay2show);
 		// SHOW THE TEXT 
-		TEXTobject = (Text) Instantiate(DISPLAYTEXT, transform.position, transform.rotation);
+		TEXTobject = Instantiate(DISPLAYTEXT, transform.position, transform.rotation);
 		TEXTobject.transform.SetParent(transform,false);
 		TEXTobject.text = text2show;
 		// HEIGHT/100 is integer division, e.g. 1080 gives 10, so with ypos 30 (20 after the
