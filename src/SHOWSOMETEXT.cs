@@ -47,10 +47,9 @@ public class SHOWSOMETEXT : MonoBehaviour {
 		}
 		else
 		 {
-			var game_object = thoseguys;
-			for(var i = 0; i < game_object.Length; i++)
+			for(var i = 0; i < thoseguys.Length; i++)
 			 {
-				iTween.ScaleTo(game_object[i], iTween.Hash("x", 1, "y", 1, "time", 2, "delay", 0, "easetype", "easeoutElastic"));
+				iTween.ScaleTo(thoseguys[i], iTween.Hash("x", 1, "y", 1, "time", 2, "delay", 0, "easetype", "easeoutElastic"));
 			}
 		}
 		}
