@@ -39,8 +39,7 @@ public class SHOWSOMETEXT : MonoBehaviour {
 	/// Every object tagged texttag springs to scale 1 over 2 seconds with an elastic ease.
 	/// </summary>
 	public virtual void TWEENTEXT () {
-		GameObject[] thoseguys = null;
-		thoseguys = GameObject.FindGameObjectsWithTag("texttag");
+		GameObject[] thoseguys = GameObject.FindGameObjectsWithTag("texttag");
 		if (thoseguys.Length == 0)
 		 {
 			Debug.Log("No game objects are tagged with texttag");
