@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class controlLEVEL6 : MonoBehaviour
@@ -128,9 +127,9 @@ public class controlLEVEL6 : MonoBehaviour
 	public virtual void STARTLEVEL6()
 	{
 		TEXTSTRING = "That thing knocked me unconscious. I dreamt about sinister things, things so evil and twisted that my mind feels infected with them. I cannot get those foul images out of my head.\n\n";
-		TEXTSTRING = RuntimeServices.op_Addition(TEXTSTRING, "Waking to the stench of rotting fish guts and other fetid waste products is almost enough to make me pass back out and choke to death on my own vomit.\n\n");
-		TEXTSTRING = RuntimeServices.op_Addition(TEXTSTRING, "The feeling of a dark and unimaginable evil pervades this place, I can feel that Typhon is near. It is inside my brain, my mind and my body. Hopefully, what little control over myself that I still have will be enough to get out of here.\n\n");
-		TEXTSTRING = RuntimeServices.op_Addition(TEXTSTRING, "Every step I take feels like I’m getting closer to being free. But is it real or am I just being setup for a greater fall?");
+		TEXTSTRING = TEXTSTRING + "Waking to the stench of rotting fish guts and other fetid waste products is almost enough to make me pass back out and choke to death on my own vomit.\n\n";
+		TEXTSTRING = TEXTSTRING + "The feeling of a dark and unimaginable evil pervades this place, I can feel that Typhon is near. It is inside my brain, my mind and my body. Hopefully, what little control over myself that I still have will be enough to get out of here.\n\n";
+		TEXTSTRING = TEXTSTRING + "Every step I take feels like I’m getting closer to being free. But is it real or am I just being setup for a greater fall?";
 		VARS.SHOWTEXTMESSAGE(TEXTSTRING);
 		VARS.LEVELNUM = 6;
 		PlayerPrefs.SetInt("LEVELNUM", 6);
@@ -245,7 +244,7 @@ public class controlLEVEL6 : MonoBehaviour
 		// it.
 		if (Input.GetMouseButtonDown(0) && !cameratools.cameramoving && !VARS.INVOPEN && VARS.BGOPEN == 0 && VARS.CLICKSACTIVE == 1 && Physics.Raycast(ray, out hit) && !EventSystem.current.IsPointerOverGameObject())
 		{
-			MonoBehaviour.print(RuntimeServices.op_Addition("OBJECT CLICKED = ", hit.collider.name));
+			MonoBehaviour.print("OBJECT CLICKED = " + hit.collider.name);
 			clicked = hit.collider.name;
 			CLEARTEXT();
 			CHECKCLICKS();
@@ -761,7 +760,7 @@ public class controlLEVEL6 : MonoBehaviour
 		{
 			VARS.ADDSCORE(50);
 			TEMPvars.reward1 = 1;
-			MonoBehaviour.print(RuntimeServices.op_Addition("SCORE ADDED = ", num));
+			MonoBehaviour.print("SCORE ADDED = " + num);
 		}
 	}
 
