@@ -67,13 +67,11 @@ public class controlLEVEL1 : MonoBehaviour {
     /// </summary>
     public void FADEOUTQUAD()
     {
-        GameObject fadequad1 = GameObject.Find("FADEQUAD");
-        iTween.FadeTo(fadequad1,
+        iTween.FadeTo(GameObject.Find("FADEQUAD"),
                    iTween.Hash("alpha", 1,
                                "time", 0));
 
-        GameObject fadequad = GameObject.Find("FADEQUAD");
-        iTween.FadeTo(fadequad,
+        iTween.FadeTo(GameObject.Find("FADEQUAD"),
                    iTween.Hash("alpha", 0,
                                "time", 2,
                                "oncompletetarget", this.gameObject,
