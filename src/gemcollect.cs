@@ -41,8 +41,8 @@ public class gemcollect : UnityEngine.MonoBehaviour
     public virtual void GEMCOLLECTED()
     {
         UnityEngine.MonoBehaviour.print("GEM COLLECTED");
-        UnityEngine.MonoBehaviour.print(RuntimeServices.op_Addition("GEMSGOT = ", VARS.gemsgot));
-        SHOWTEXT.SHOWTEXTBAR(RuntimeServices.op_Addition(RuntimeServices.op_Addition("YOU HAVE COLLECTED A PRECIOUS GEM. YOU NOW HAVE ", VARS.gemsgot), " OF 20."), 4);
+        UnityEngine.MonoBehaviour.print("GEMSGOT = " + VARS.gemsgot);
+        SHOWTEXT.SHOWTEXTBAR("YOU HAVE COLLECTED A PRECIOUS GEM. YOU NOW HAVE " + VARS.gemsgot + " OF 20.", 4);
         SOUND.playCOLLECT();
     }
 
