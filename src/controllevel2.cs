@@ -34,10 +34,10 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 	public virtual void STARTLEVEL2(){
 		SFX.playMUSIC1();
 		TEXTSTRING = "I have no idea what just happened to me. I felt as though I was killed and reborn in the space of a second that lasted an eternity.\n\n";
-		TEXTSTRING = ((TEXTSTRING + "My very form was turned inside out over 360 degrees on every axis; impossible to visualize unless you have just been through it.\n\n") as System.String);
-		TEXTSTRING = ((TEXTSTRING + "A feeling of expansion in every direction, a feeling of every temperature on the scale, a feeling of love and loss so great that I feel an overwhelming need to weep!\n\n") as System.String);
-		TEXTSTRING = ((TEXTSTRING + "The sense that something immeasurably loathsome was watching me, controlling me and pulling me into this place was undeniable.\n\n") as System.String);
-		TEXTSTRING = ((TEXTSTRING + "I don't know where I am or what I have done but I have to deal with this situation.") as System.String);
+		TEXTSTRING = TEXTSTRING + "My very form was turned inside out over 360 degrees on every axis; impossible to visualize unless you have just been through it.\n\n";
+		TEXTSTRING = TEXTSTRING + "A feeling of expansion in every direction, a feeling of every temperature on the scale, a feeling of love and loss so great that I feel an overwhelming need to weep!\n\n";
+		TEXTSTRING = TEXTSTRING + "The sense that something immeasurably loathsome was watching me, controlling me and pulling me into this place was undeniable.\n\n";
+		TEXTSTRING = TEXTSTRING + "I don't know where I am or what I have done but I have to deal with this situation.";
 		VARS.SHOWTEXTMESSAGE(TEXTSTRING);
 		VARS.LEVELNUM = 2;
 		UnityEngine.PlayerPrefs.SetInt("LEVELNUM", 2);
