@@ -52,7 +52,7 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		if (VARS.TESTING == 1) {
 			if (UnityEngine.Input.GetKeyDown("1")) {
 				VARS.CAMPOSITION = 3;
-				cameratools.Movetotarget("CAM3", ((float)VARS.camspeed));
+				cameratools.Movetotarget("CAM3", VARS.camspeed);
 				CLEARTEXT();
 			} else {
 				if (UnityEngine.Input.GetKeyDown("space")) {
@@ -129,7 +129,7 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		if (VARS.CAMPOSITION == 1) {
 			if (clicked=="CLIMB") {
 				UnityEngine.MonoBehaviour.print("MOVE TO CLIMB");
-				cameratools.Movetotarget("CAM2", ((float)VARS.camspeed));
+				cameratools.Movetotarget("CAM2", VARS.camspeed);
 				VARS.CAMPOSITION = 2;
 				// Button flags are left, back, right. "010" shows only Back.
 				SHOWBUTTONS("010");
@@ -156,7 +156,7 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 				UnityEngine.MonoBehaviour.print("CLIMB UP GRAPPLE HOOK");
 				// Twice camspeed for the hook climb. Whether that makes it faster or slower
 				// depends on how cameramovetools reads the value.
-				cameratools.Movetotarget("CAM3", ((float)(VARS.camspeed * 2)));
+				cameratools.Movetotarget("CAM3", VARS.camspeed * 2);
 				VARS.CAMPOSITION = 3;
 				SHOWBUTTONS("000");
 				VARS.itemACTIVE = 1;
@@ -172,7 +172,7 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		if (VARS.CAMPOSITION == 3) {
 			if (clicked=="HCLIMB") {
 				UnityEngine.MonoBehaviour.print("CLIMB UP TOP");
-				cameratools.Movetotarget("CAM4", ((float)VARS.camspeed));
+				cameratools.Movetotarget("CAM4", VARS.camspeed);
 				VARS.CAMPOSITION = 4;
 				SFX.playCLIMB4();
 			}
@@ -182,22 +182,22 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		if (VARS.CAMPOSITION == 4) {
 			if (clicked=="HMOVE1") {
 				UnityEngine.MonoBehaviour.print("MOVE 1");
-				cameratools.Movetotarget("CAM5", ((float)VARS.camspeed));
+				cameratools.Movetotarget("CAM5", VARS.camspeed);
 				VARS.CAMPOSITION = 5;
 				SFX.playFOOTSTEPS();
 				SFX.playDEMONWALK();
 				// The creature walks to x 8 over 30 s but is hidden after 8 s. Only then does
 				// removeDEMON2 set canmove, which unlocks HMOVE2 at position 5.
 				iTween.MoveTo(demon2,iTween.Hash(new object[]{"x",8,"time",30}));
-				Invoke("removeDEMON2",((float)8));
+				Invoke("removeDEMON2",8);
 				// The shake starts 1 s after the move so it runs while the creature passes.
-				Invoke("shakeshit",((float)1));
+				Invoke("shakeshit",1);
 				GSMOKE2particles.Play();
 			}
 		}
 	}
 	public virtual void shakeshit(){
-		cameratools.Camerashake(0.01f, 0.01f, 0.01f, (float)4);
+		cameratools.Camerashake(0.01f, 0.01f, 0.01f, 4);
 	}
 	public virtual void removeDEMON2(){
 		UnityEngine.MonoBehaviour.print("REMOVE DEMOn 2");
@@ -207,7 +207,7 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 	public virtual void cam5clicks(){
 		if (VARS.CAMPOSITION == 5 && clicked=="HMOVE2" && canmove==true) {
 			UnityEngine.MonoBehaviour.print("MOVE 2");
-			cameratools.Movetotarget("CAM6", ((float)VARS.camspeed));
+			cameratools.Movetotarget("CAM6", VARS.camspeed);
 			VARS.CAMPOSITION = 6;
 			SFX.playFOOTSTEPS();
 		}
@@ -216,7 +216,7 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		if (VARS.CAMPOSITION == 6) {
 			if (clicked=="HMOVE2") {
 				UnityEngine.MonoBehaviour.print("MOVE 3");
-				cameratools.Movetotarget("CAM7", ((float)(VARS.camspeed * 4)));
+				cameratools.Movetotarget("CAM7", VARS.camspeed * 4);
 				VARS.CAMPOSITION = 7;
 				SFX.playWALK4();
 			}
@@ -226,12 +226,12 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		if (VARS.CAMPOSITION == 7) {
 			if (clicked=="HMOVE3") {
 				UnityEngine.MonoBehaviour.print("CLICKED END LEVEL");
-				cameratools.Movetotarget("CAM8", ((float)(VARS.camspeed * 4)));
+				cameratools.Movetotarget("CAM8", VARS.camspeed * 4);
 				VARS.CAMPOSITION = 8;
 				SFX.playWALK4();
 				// ENDLEVEL2 runs 6 s later, giving the walk to CAM8 time to play before the level
 				// ends.
-				Invoke("ENDLEVEL2",((float)6));
+				Invoke("ENDLEVEL2",6);
 			}
 		}
 	}
@@ -395,12 +395,12 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 	/// play reversed footsteps.
 	/// </summary>
 	public virtual void BACKTOCAMPOS(string camname, int camnum){
-		cameratools.Movetotargetonly(camname, ((float)VARS.camspeed));
+		cameratools.Movetotargetonly(camname, VARS.camspeed);
 		VARS.CAMPOSITION = camnum;
 		SFX.playFOOTSTEPSREV();
 	}
 	public virtual void BACKTOCAM(string camname, int camnum){
-		cameratools.Movetotarget(camname, ((float)VARS.camspeed));
+		cameratools.Movetotarget(camname, VARS.camspeed);
 		VARS.CAMPOSITION = camnum;
 		SFX.playFOOTSTEPSREV();
 	}
@@ -409,19 +409,19 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 	/// a button and any other character shows it. Shorter strings throw.
 	/// </summary>
 	public virtual void SHOWBUTTONS(string stuff){
-		string leftflag = stuff.Substring((int)(0),(int)(1));
+		string leftflag = stuff.Substring(0,1);
 		if (leftflag == "0") {
 			BUTTONLEFT.SetActive(false);
 		} else {
 			BUTTONLEFT.SetActive(true);
 		}
-		string backflag = stuff.Substring((int)(1),(int)(1));
+		string backflag = stuff.Substring(1,1);
 		if (backflag == "0") {
 			BUTTONBACK.SetActive(false);
 		} else {
 			BUTTONBACK.SetActive(true);
 		}
-		string rightflag = stuff.Substring((int)(2),(int)(1));
+		string rightflag = stuff.Substring(2,1);
 		if (rightflag == "0") {
 			BUTTONRIGHT.SetActive(false);
 		} else {
