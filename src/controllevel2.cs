@@ -71,7 +71,7 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		// Hover text updates only while the camera is still, the inventory and background panels
 		// are closed and clicks are active.
 		if (UnityEngine.Physics.Raycast(ray, out hit) && cameratools.cameramoving==false && VARS.INVOPEN==false && VARS.BGOPEN==0 && VARS.CLICKSACTIVE==1) {
-			overSTUFF = ((UnityEngine.Object)hit.collider).name;
+			overSTUFF = hit.collider.name;
 			checkOVERS();
 		}
 		// buttondown follows the left button state every frame. TURNCAMERA reads it to keep
@@ -85,8 +85,8 @@ public class controllevel2 : UnityEngine.MonoBehaviour {
 		// Unlike hover, a click is also ignored when the pointer is over a UI element, so UI
 		// buttons do not also trigger the 3D object behind them.
 		if (UnityEngine.Input.GetMouseButtonDown(0) && cameratools.cameramoving==false && VARS.INVOPEN==false && VARS.BGOPEN==0 && VARS.CLICKSACTIVE==1 && UnityEngine.Physics.Raycast(ray, out hit)&&UnityEngine.EventSystems.EventSystem.current.IsPointerOverGameObject( )==false) {
-			UnityEngine.MonoBehaviour.print(((("OBJECT CLICKED = " + ((UnityEngine.Object)hit.collider).name)) as System.Object));
-			clicked = ((UnityEngine.Object)hit.collider).name;
+			UnityEngine.MonoBehaviour.print("OBJECT CLICKED = " + hit.collider.name);
+			clicked = hit.collider.name;
 			// Description is cleared before dispatch, so each click starts from an empty hover
 			// line.
 			CLEARTEXT();
