@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 [System.Serializable]
 public class inventorymain : MonoBehaviour
 {
@@ -95,7 +94,7 @@ public class inventorymain : MonoBehaviour
     /// </summary>
     public virtual void DISPLAYHEADS()
     {
-        print(RuntimeServices.op_Addition("LEVELNUM = ", VARS.LEVELNUM));
+        print("LEVELNUM = " + VARS.LEVELNUM);
         if (VARS.LEVELNUM == 5)
         {
             // A head is hidden when it was never collected or was already used, so it only shows
@@ -170,12 +169,12 @@ public class inventorymain : MonoBehaviour
     {
         SCORETEXT.text = VARS.SCORE.ToString();
         // Totals here are fixed display text; a count of 3 notes shows as "3 of 12".
-        noteTEXTCOUNTER.text = RuntimeServices.op_Addition(VARS.notesgot, " of 12");
-        gemTEXTCOUNTER.text = RuntimeServices.op_Addition(VARS.gemsgot, " of 20");
-        toothTEXTCOUNTER.text = RuntimeServices.op_Addition(VARS.fangsgot, " of 20");
+        noteTEXTCOUNTER.text = VARS.notesgot + " of 12";
+        gemTEXTCOUNTER.text = VARS.gemsgot + " of 20";
+        toothTEXTCOUNTER.text = VARS.fangsgot + " of 20";
         // Key disks have no total, so only the count is shown.
-        diskTEXTCOUNTER.text = RuntimeServices.op_Addition(VARS.disksgot, "");
-        piecesTEXTCOUNTER.text = RuntimeServices.op_Addition(VARS.piecesgot, " of 9");
+        diskTEXTCOUNTER.text = VARS.disksgot + "";
+        piecesTEXTCOUNTER.text = VARS.piecesgot + " of 9";
         DISPLAYPIECES();
         DISPLAYHEADS();
     }
@@ -419,14 +418,14 @@ public class inventorymain : MonoBehaviour
             // it is printed below.
             VARS.saveMUTED(0);
             ((Image)GameObject.Find("muteBUTTON").GetComponent(typeof(Image))).sprite = muteoffImage;
-            print(RuntimeServices.op_Addition("MUTED = ", VARS.muted));
+            print("MUTED = " + VARS.muted);
         }
         else if (VARS.muted == 0)
         {
             AudioListener.volume = 0;
             VARS.saveMUTED(1);
             ((Image)GameObject.Find("muteBUTTON").GetComponent(typeof(Image))).sprite = muteonImage;
-            print(RuntimeServices.op_Addition("MUTED = ", VARS.muted));
+            print("MUTED = " + VARS.muted);
         }
     }
 
@@ -440,14 +439,14 @@ public class inventorymain : MonoBehaviour
         if (VARS.muted == 0)
         {
             AudioListener.volume = 1;
-            print(RuntimeServices.op_Addition("MUTED = ", VARS.muted));
+            print("MUTED = " + VARS.muted);
             if (inventoryopen == v)
                 ((Image)GameObject.Find("muteBUTTON").GetComponent(typeof(Image))).sprite = muteoffImage;
         }
         else if (VARS.muted == 1)
         {
             AudioListener.volume = 0;
-            print(RuntimeServices.op_Addition("MUTED = ", VARS.muted));
+            print("MUTED = " + VARS.muted);
             if (inventoryopen == v)
                 ((Image)GameObject.Find("muteBUTTON").GetComponent(typeof(Image))).sprite = muteonImage;
         }
