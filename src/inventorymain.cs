@@ -103,42 +103,42 @@ public class inventorymain : MonoBehaviour
             {
                 // The HEAD object must still exist in the scene, matching the check in Main that
                 // decided whether this slot was bound.
-                if ((Object)GameObject.Find("HEAD1") != (Object)null)
+                if (GameObject.Find("HEAD1") != null)
                     HEAD1.SetActive(false);
             }
             else
             {
-                if ((Object)GameObject.Find("HEAD1") != (Object)null)
+                if (GameObject.Find("HEAD1") != null)
                     HEAD1.SetActive(true);
             }
             if (VARS.head2got == 0 || VARS.head2used == 1)
             {
-                if ((Object)GameObject.Find("HEAD2") != (Object)null)
+                if (GameObject.Find("HEAD2") != null)
                     HEAD2.SetActive(false);
             }
             else
             {
-                if ((Object)GameObject.Find("HEAD2") != (Object)null)
+                if (GameObject.Find("HEAD2") != null)
                     HEAD2.SetActive(true);
             }
             if (VARS.head3got == 0 || VARS.head3used == 1)
             {
-                if ((Object)GameObject.Find("HEAD3") != (Object)null)
+                if (GameObject.Find("HEAD3") != null)
                     HEAD3.SetActive(false);
             }
             else
             {
-                if ((Object)GameObject.Find("HEAD3") != (Object)null)
+                if (GameObject.Find("HEAD3") != null)
                     HEAD3.SetActive(true);
             }
             if (VARS.head4got == 0 || VARS.head4used == 1)
             {
-                if ((Object)GameObject.Find("HEAD4") != (Object)null)
+                if (GameObject.Find("HEAD4") != null)
                     HEAD4.SetActive(false);
             }
             else
             {
-                if ((Object)GameObject.Find("HEAD4") != (Object)null)
+                if (GameObject.Find("HEAD4") != null)
                     HEAD4.SetActive(true);
             }
         }
@@ -477,13 +477,13 @@ public class inventorymain : MonoBehaviour
         IPIECE9 = GameObject.Find("IPIECE9");
         // Each head slot is bound only when the scene holds a HEAD object; the bound object is the
         // matching IITEM5 to IITEM8, not the HEAD object itself.
-        if ((Object)GameObject.Find("HEAD1") != (Object)null)
+        if (GameObject.Find("HEAD1") != null)
             HEAD1 = GameObject.Find("IITEM5");
-        if ((Object)GameObject.Find("HEAD2") != (Object)null)
+        if (GameObject.Find("HEAD2") != null)
             HEAD2 = GameObject.Find("IITEM6");
-        if ((Object)GameObject.Find("HEAD3") != (Object)null)
+        if (GameObject.Find("HEAD3") != null)
             HEAD3 = GameObject.Find("IITEM7");
-        if ((Object)GameObject.Find("HEAD4") != (Object)null)
+        if (GameObject.Find("HEAD4") != null)
             HEAD4 = GameObject.Find("IITEM8");
         // Hiding is delayed 0.1 s, which keeps the panel findable by name during this frame's
         // lookups above.
