@@ -198,8 +198,7 @@ public class inventorymain : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool v = true;
-        if (Screen.fullScreen == v && !fullscreenchanged)
+        if (Screen.fullScreen == true && !fullscreenchanged)
         {
             fullscreenchanged = true;
             screenHEIGHT = Screen.height;
@@ -250,8 +249,7 @@ public class inventorymain : MonoBehaviour
     /// </summary>
     public virtual void CLOSEINVENTORY()
     {
-        bool x = true;
-        if (inventoryopen == x && !inventoryclosing)
+        if (inventoryopen == true && !inventoryclosing)
         {
             VARS.saveTIME();
             VARS.itemMODE = 1;
@@ -276,13 +274,12 @@ public class inventorymain : MonoBehaviour
 
     public virtual void INVENTORYOPENCLOSE()
     {
-        bool v = true;
         if (!inventoryopen)
         {
             OPENINVENTORY();
             Debug.Log("inventory button CLICKED OPEN");
         }
-        else if (inventoryopen == v)
+        else if (inventoryopen == true)
         {
             CLOSEINVENTORY();
             Debug.Log("inventory button CLICKED CLOSED");
@@ -435,19 +432,18 @@ public class inventorymain : MonoBehaviour
     /// </summary>
     public virtual void CHECKIFMUTED()
     {
-        bool v = true;
         if (VARS.muted == 0)
         {
             AudioListener.volume = 1;
             print("MUTED = " + VARS.muted);
-            if (inventoryopen == v)
+            if (inventoryopen == true)
                 ((Image)GameObject.Find("muteBUTTON").GetComponent(typeof(Image))).sprite = muteoffImage;
         }
         else if (VARS.muted == 1)
         {
             AudioListener.volume = 0;
             print("MUTED = " + VARS.muted);
-            if (inventoryopen == v)
+            if (inventoryopen == true)
                 ((Image)GameObject.Find("muteBUTTON").GetComponent(typeof(Image))).sprite = muteonImage;
         }
     }
