@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -64,9 +63,9 @@ public class lockpickstuff : MonoBehaviour
         PICKCOUNT = 0;
         PICKMAX = HITS;
         IDNUM = ID;
-        print(RuntimeServices.op_Addition("LOCK PICK ID = ", IDNUM));
-        print(RuntimeServices.op_Addition("LOCK PICK SPEED = ", SPEED));
-        print(RuntimeServices.op_Addition("LOCK PICK HITS = ", HITS));
+        print("LOCK PICK ID = " + IDNUM);
+        print("LOCK PICK SPEED = " + SPEED);
+        print("LOCK PICK HITS = " + HITS);
         // Progress width is hits over required hits, so it starts at 0. For example, 2 of 4 hits
         // gives a width of 0.5.
         pickscale = PICKCOUNT / PICKMAX;
@@ -111,7 +110,7 @@ public class lockpickstuff : MonoBehaviour
         Vector3 pickbarScale = PICKBAR.transform.localScale;
         pickbarScale.x = pickscale;
         PICKBAR.transform.localScale = pickbarScale;
-        print(RuntimeServices.op_Addition("LOCK PICKSCALE = ", pickscale));
+        print("LOCK PICKSCALE = " + pickscale);
         // This compares floats for exact equality. It works because PICKCOUNT only grows by whole
         // steps of 1 from 0, so HITS must be a whole number or it is never reached.
         if (PICKCOUNT == PICKMAX && !PICKDONE)
