@@ -25,7 +25,7 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void GETVARS(){
 		LEVELNUM = VARS.LEVELNUM;
-		UnityEngine.MonoBehaviour.print(((("LEVELNUM LOADEDD = " + VARS.LEVELNUM)) as System.Object));
+		UnityEngine.MonoBehaviour.print("LEVELNUM LOADEDD = " + VARS.LEVELNUM);
 	}
 	public virtual void Update(){
 		MOUSESTUFF();
@@ -83,7 +83,7 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 		if (UnityEngine.Input.GetMouseButtonUp(0) && UnityEngine.Physics.Raycast(ray, out hit)) {
 			// Stores only the collider's name, so checkClicks matches by object name and any
 			// collider named "muteBUTTON" toggles mute.
-			clicked = (((UnityEngine.Object)hit.collider).name as System.Object);
+			clicked = hit.collider.name;
 			checkClicks();
 		}
 	}
@@ -98,7 +98,7 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void CLICKSTART(){
 		UnityEngine.MonoBehaviour.print("START CLICKED");
-		UnityEngine.MonoBehaviour.print(((("LEVELNUM START = " + VARS.LEVELNUM)) as System.Object));
+		UnityEngine.MonoBehaviour.print("LEVELNUM START = " + VARS.LEVELNUM);
 		// NEWlevelloaded stops a second trigger from starting another load before the scene
 		// changes. Only level 1 also resets time and score.
 		if (VARS.LEVELNUM == 1 && NEWlevelloaded==false) {
@@ -201,14 +201,14 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 		if (VARS.muted == 1) {
 			UnityEngine.AudioListener.volume = 1;
 			VARS.saveMUTED(0);
-			((UnityEngine.UI.Image)(((UnityEngine.GameObject)UnityEngine.GameObject.Find("muteBUTTON")).GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteoffImage;
-			UnityEngine.MonoBehaviour.print(((("MUTED = " + VARS.muted)) as System.Object));
+			((UnityEngine.UI.Image)(UnityEngine.GameObject.Find("muteBUTTON").GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteoffImage;
+			UnityEngine.MonoBehaviour.print("MUTED = " + VARS.muted);
 		} else {
 			if (VARS.muted == 0) {
 				UnityEngine.AudioListener.volume = 0;
 				VARS.saveMUTED(1);
-				((UnityEngine.UI.Image)(((UnityEngine.GameObject)UnityEngine.GameObject.Find("muteBUTTON")).GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteonImage;
-				UnityEngine.MonoBehaviour.print(((("MUTED = " + VARS.muted)) as System.Object));
+				((UnityEngine.UI.Image)(UnityEngine.GameObject.Find("muteBUTTON").GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteonImage;
+				UnityEngine.MonoBehaviour.print("MUTED = " + VARS.muted);
 			}
 		}
 	}
@@ -219,13 +219,13 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 	public virtual void CHECKIFMUTED(){
 		if (VARS.muted == 0) {
 			UnityEngine.AudioListener.volume = 1;
-			UnityEngine.MonoBehaviour.print(((("MUTED = " + VARS.muted)) as System.Object));
-			((UnityEngine.UI.Image)(((UnityEngine.GameObject)UnityEngine.GameObject.Find("muteBUTTON")).GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteoffImage;
+			UnityEngine.MonoBehaviour.print("MUTED = " + VARS.muted);
+			((UnityEngine.UI.Image)(UnityEngine.GameObject.Find("muteBUTTON").GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteoffImage;
 		} else {
 			if (VARS.muted == 1) {
 				UnityEngine.AudioListener.volume = 0;
-				UnityEngine.MonoBehaviour.print(((("MUTED = " + VARS.muted)) as System.Object));
-				((UnityEngine.UI.Image)(((UnityEngine.GameObject)UnityEngine.GameObject.Find("muteBUTTON")).GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteonImage;
+				UnityEngine.MonoBehaviour.print("MUTED = " + VARS.muted);
+				((UnityEngine.UI.Image)(UnityEngine.GameObject.Find("muteBUTTON").GetComponent(typeof(UnityEngine.UI.Image)))).sprite = muteonImage;
 			}
 		}
 	}
@@ -260,12 +260,12 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 			// GETVARS is deferred so it reads LEVELNUM after globalvars has loaded it.
 			Invoke("GETVARS",0.5f);
 		}
-		overTEXTbox = ((UnityEngine.GameObject)UnityEngine.GameObject.Find("OVERTEXT"));
+		overTEXTbox = UnityEngine.GameObject.Find("OVERTEXT");
 		NEWlevelloaded = false;
-		CAMERAOBJECT = (UnityEngine.AudioListener)((UnityEngine.GameObject)UnityEngine.GameObject.Find("Main Camera")).GetComponent(typeof(UnityEngine.AudioListener));
+		CAMERAOBJECT = (UnityEngine.AudioListener)UnityEngine.GameObject.Find("Main Camera").GetComponent(typeof(UnityEngine.AudioListener));
 		Invoke("CHECKIFMUTED",0.01f);
 		UnityEngine.Cursor.visible=false;
-		pointer = ((UnityEngine.UI.Image)(((UnityEngine.GameObject)UnityEngine.GameObject.Find("POINTER")).GetComponent(typeof(UnityEngine.UI.Image))));
+		pointer = ((UnityEngine.UI.Image)(UnityEngine.GameObject.Find("POINTER").GetComponent(typeof(UnityEngine.UI.Image))));
 		offsetY = 0;
 		offsetX = 0;
 		UnityEngine.Debug.Log("ANDROID SETTINGS");
