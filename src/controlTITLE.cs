@@ -239,14 +239,12 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 		mousex = mousePos.x - UnityEngine.Screen.width / 2;
 		mousey = mousePos.y - UnityEngine.Screen.height / 2;
 		UnityEngine.Vector2 pointerPosition = pointer.rectTransform.anchoredPosition;
-		float pointerX = mousex;
-		pointerPosition.x = pointerX;
+		pointerPosition.x = mousex;
 		pointer.rectTransform.anchoredPosition = pointerPosition;
 		{
 			// Only Y takes an offset. offsetX is stored but never added here.
-			float pointerY = mousey + offsetY;
 			UnityEngine.Vector2 pointerPosition2 = pointer.rectTransform.anchoredPosition;
-			pointerPosition2.y = pointerY;
+			pointerPosition2.y = mousey + offsetY;
 			pointer.rectTransform.anchoredPosition = pointerPosition2;
 		}
 	}
