@@ -165,15 +165,12 @@ public class mainpointer : MonoBehaviour
         OVERTEXT.rectTransform.anchoredPosition = Input.mousePosition;
         // Subtracting the offset moves the caption left when the mouse is on the right, and right
         // when it is on the left.
-        var num2 =
-            OVERTEXT.rectTransform.anchoredPosition.x - (Screen.width / 2 + offsetX);
         Vector2 textPosition = OVERTEXT.rectTransform.anchoredPosition;
-        textPosition.x = num2;
+        textPosition.x = OVERTEXT.rectTransform.anchoredPosition.x - (Screen.width / 2 + offsetX);
         OVERTEXT.rectTransform.anchoredPosition = textPosition;
         // The caption sits offsetY+10 pixels above the cursor, which is 70 after Main.
-        var num3 = OVERTEXT.rectTransform.anchoredPosition.y + (offsetY + 10);
         textPosition = OVERTEXT.rectTransform.anchoredPosition;
-        textPosition.y = num3;
+        textPosition.y = OVERTEXT.rectTransform.anchoredPosition.y + (offsetY + 10);
         OVERTEXT.rectTransform.anchoredPosition = textPosition;
         OVERTEXT.text = global.DESCRIPTION;
     }
