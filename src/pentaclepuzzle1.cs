@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
@@ -74,9 +73,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 		{
 			// Each button sinks one unit once; the done flag stops it sinking again.
 			but1done = 1;
-			Hashtable h;
-			h = iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" });
-			iTween.MoveBy(BUT1, h);
+			iTween.MoveBy(BUT1, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
 			print("but 1 clicked");
 			SFX.playLOCKCLICK();
 			checkifdone();
@@ -84,9 +81,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 		else if (RuntimeServices.EqualityOperator(clicked, "but2") && randomCHOICE == 2 && but2done == 0)
 		{
 			but2done = 1;
-			Hashtable h;
-			h = iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" });
-			iTween.MoveBy(BUT2, h);
+			iTween.MoveBy(BUT2, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
 			print("but 2 clicked");
 			SFX.playLOCKCLICK();
 			checkifdone();
@@ -94,9 +89,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 		else if (RuntimeServices.EqualityOperator(clicked, "but3") && randomCHOICE == 3 && but3done == 0)
 		{
 			but3done = 1;
-			Hashtable h;
-			h = iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" });
-			iTween.MoveBy(BUT3, h);
+			iTween.MoveBy(BUT3, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
 			print("but 3 clicked");
 			SFX.playLOCKCLICK();
 			checkifdone();
@@ -104,9 +97,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 		else if (RuntimeServices.EqualityOperator(clicked, "but4") && randomCHOICE == 4 && but4done == 0)
 		{
 			but4done = 1;
-			Hashtable h;
-			h = iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" });
-			iTween.MoveBy(BUT4, h);
+			iTween.MoveBy(BUT4, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
 			print("but 4 clicked");
 			SFX.playLOCKCLICK();
 			checkifdone();
@@ -114,9 +105,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 		else if (RuntimeServices.EqualityOperator(clicked, "but5") && randomCHOICE == 5 && but5done == 0)
 		{
 			but5done = 1;
-			Hashtable h;
-			h = iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" });
-			iTween.MoveBy(BUT5, h);
+			iTween.MoveBy(BUT5, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
 			print("but 5 clicked");
 			SFX.playLOCKCLICK();
 			checkifdone();
@@ -131,14 +120,11 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 		{
 			// Set before the animations start so no further clicks register while the door rises.
 			puzzledone = 1;
-			Hashtable h;
-			h = iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" });
-			iTween.MoveBy(MIDDLE, h);
+			iTween.MoveBy(MIDDLE, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
 			SFX.playLOCKOPEN();
 			cameratools.movevia2cameras("CAM2a", 2.0f, "CAM2a", 2.0f, 2.0f, 2);
 			Invoke("showleftnright", 6.0f);
-			h = iTween.Hash(new object[] { "y", 7, "time", 4, "easetype", "linear" });
-			iTween.MoveBy(GameObject.Find("demondoor2"), h);
+			iTween.MoveBy(GameObject.Find("demondoor2"), iTween.Hash(new object[] { "y", 7, "time", 4, "easetype", "linear" }));
 			GameObject.Find("CONTROL6").GetComponent<controlLEVEL6>().RAISESTAIRS();
 		}
 	}
