@@ -60,8 +60,8 @@ public class gameOVER : MonoBehaviour
 	public virtual void FORMATTIME() {
 
         // Minutes are not capped at 59 and hours is never set, so 3725 s shows as "62:05".
-        minutes =  (int)timeinseconds/60;
-        seconds =  (int)timeinseconds%60;
+        minutes =  timeinseconds/60;
+        seconds =  timeinseconds%60;
 		time2display = string.Format("{0:00}:{1:00}",minutes,seconds);
 	}
 	
