@@ -207,12 +207,12 @@ public class audiomanager : MonoBehaviour {
 	}
 	public virtual void playRANDOMLEVEL1TUNE () {
 		// Integer Range excludes the top, so the tune restarts every 80 to 99 whole seconds.
-		float Ra = (float)UnityEngine.Random.Range(80, 100);
+		float delay = (float)UnityEngine.Random.Range(80, 100);
 		MUSICCHANNEL.clip = level1tune;
 		// Restarting cuts the current tune if it is still playing when the next timer fires.
 		MUSICCHANNEL.Play();
 		// Reschedules itself forever; only CancelInvoke or disabling this object stops the cycle.
-		Invoke("playRANDOMLEVEL1TUNE", Ra );
+		Invoke("playRANDOMLEVEL1TUNE", delay );
 	}
 	public virtual void playRANDOMRISE () {
 		// Integer Range excludes randomMAX, so with randomMAX 4 the choice is 1, 2 or 3; at 1 or
