@@ -114,15 +114,15 @@ public class clickandmove : MonoBehaviour
 	/// </summary>
 	public virtual  void moveSTUFF()
 	{
-		bool enabled = true;
-		if(moveX == enabled)
+		bool on = true;
+		if(moveX == on)
 			iTween.MoveBy(gameObject, iTween.Hash("x", movedistance, "time", timetomove, "islocal", true, "easetype", "linear"));
 		else
 		{
-			if(moveY == enabled)
+			if(moveY == on)
 				iTween.MoveBy(gameObject, iTween.Hash("y", movedistance, "time", timetomove, "islocal", true, "easetype", "linear"));
 			else
-				if(moveZ == enabled)
+				if(moveZ == on)
 					iTween.MoveBy(gameObject, iTween.Hash("z", movedistance, "time", timetomove, "islocal", true, "easetype", "linear"));
 		}
 		// Progress is recorded as soon as the tween starts, not when it finishes.
