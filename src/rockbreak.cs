@@ -74,13 +74,13 @@ public class rockbreak : MonoBehaviour
 	/// </summary>
 	public virtual void checkClicks()
 	{
-		bool tf = true;
+		bool on = true;
 		print(("ROCK CLICKED = " + clicked));
 		print(("ROCK ID = " + ID));
 		print(("ROCK CAMNUM = " + CAMNUM));
 		CHECKIDCAMMATCH();
 		// itemACTIVE must be 3 and the clicked collider must be this object.
-		if (clicked == name && VARS.itemACTIVE == 3 && IDCAMMATCH == tf)
+		if (clicked == name && VARS.itemACTIVE == 3 && IDCAMMATCH == on)
 		{
 			if (hitcounter == 0)
 			{
