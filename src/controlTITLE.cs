@@ -8,7 +8,7 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 	private UnityEngine.Ray ray = default(UnityEngine.Ray);
 	private UnityEngine.RaycastHit hit;
 	private System.Object overStuff;
-	private System.Object clicked;
+	private string clicked;
 	public bool NEWlevelloaded = false;
 	public UnityEngine.Sprite muteoffImage;
 	public UnityEngine.Sprite muteonImage;
@@ -88,7 +88,7 @@ public class controlTITLE : UnityEngine.MonoBehaviour {
 		}
 	}
 	public virtual void checkClicks(){
-		if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(clicked, "muteBUTTON")) {
+		if (clicked == "muteBUTTON") {
 			MUTEONOFF();
 		}
 	}

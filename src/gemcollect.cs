@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 
 
@@ -25,8 +24,6 @@ public class gemcollect : UnityEngine.MonoBehaviour
         // checkClicks compares names, so only a hit on the right gem counts.
         if (!cameratools.cameramoving && !VARS.INVOPEN && VARS.BGOPEN == 0 && VARS.CLICKSACTIVE == 1 && UnityEngine.Physics.Raycast(ray, out hit))
         {
-            // clicked is stored as object and compared by value through the Boo runtime, not by
-            // reference.
             clicked = hit.collider.name;
             checkClicks();
         }
@@ -59,7 +56,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
             // Each branch first sets the in-memory flag, then the counter, then writes both to
             // PlayerPrefs and saves at once, so a collected gem survives a crash or quit.
             // DESTROYGEM comes last because it destroys this object.
-            if (ID == 1 && RuntimeServices.EqualityOperator(clicked, "gem1") && VARS.CAMPOSITION == gemCAM && VARS.gem1got == 0)
+            if (ID == 1 && clicked == "gem1" && VARS.CAMPOSITION == gemCAM && VARS.gem1got == 0)
             {
                 VARS.gem1got = 1;
                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -69,7 +66,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                 DESTROYGEM();
             }
             else
-                if (ID == 2 && RuntimeServices.EqualityOperator(clicked, "gem2") && VARS.CAMPOSITION == gemCAM && VARS.gem2got == 0)
+                if (ID == 2 && clicked == "gem2" && VARS.CAMPOSITION == gemCAM && VARS.gem2got == 0)
                 {
                     VARS.gem2got = 1;
                     VARS.gemsgot = VARS.gemsgot + 1;
@@ -79,7 +76,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                     DESTROYGEM();
                 }
                 else
-                    if (ID == 3 && RuntimeServices.EqualityOperator(clicked, "gem3") && VARS.CAMPOSITION == gemCAM && VARS.gem3got == 0)
+                    if (ID == 3 && clicked == "gem3" && VARS.CAMPOSITION == gemCAM && VARS.gem3got == 0)
                     {
                         VARS.gem3got = 1;
                         VARS.gemsgot = VARS.gemsgot + 1;
@@ -91,7 +88,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
 
         }
 
-        if (VARS.LEVELNUM == 2 && ID == 4 && RuntimeServices.EqualityOperator(clicked, "gem4") && VARS.CAMPOSITION == gemCAM && VARS.gem4got == 0)
+        if (VARS.LEVELNUM == 2 && ID == 4 && clicked == "gem4" && VARS.CAMPOSITION == gemCAM && VARS.gem4got == 0)
         {
             VARS.gem4got = 1;
             VARS.gemsgot = VARS.gemsgot + 1;
@@ -102,7 +99,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
         }
 
         // This gem's object is named "GEM5" in upper case, unlike gems 1 to 4.
-        if (VARS.LEVELNUM == 3 && ID == 5 && RuntimeServices.EqualityOperator(clicked, "GEM5") && VARS.CAMPOSITION == gemCAM && VARS.gem5got == 0)
+        if (VARS.LEVELNUM == 3 && ID == 5 && clicked == "GEM5" && VARS.CAMPOSITION == gemCAM && VARS.gem5got == 0)
         {
             VARS.gem5got = 1;
             VARS.gemsgot = VARS.gemsgot + 1;
@@ -114,7 +111,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
 
         if (VARS.LEVELNUM == 4)
         {
-            if (ID == 10 && RuntimeServices.EqualityOperator(clicked, "GEM10") && VARS.CAMPOSITION == gemCAM && VARS.gem10got == 0)
+            if (ID == 10 && clicked == "GEM10" && VARS.CAMPOSITION == gemCAM && VARS.gem10got == 0)
             {
                 VARS.gem10got = 1;
                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -124,7 +121,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                 DESTROYGEM();
             }
             else
-                if (ID == 11 && RuntimeServices.EqualityOperator(clicked, "GEM11") && VARS.CAMPOSITION == gemCAM && VARS.gem11got == 0)
+                if (ID == 11 && clicked == "GEM11" && VARS.CAMPOSITION == gemCAM && VARS.gem11got == 0)
                 {
                     VARS.gem11got = 1;
                     VARS.gemsgot = VARS.gemsgot + 1;
@@ -134,7 +131,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                     DESTROYGEM();
                 }
                 else
-                    if (ID == 12 && RuntimeServices.EqualityOperator(clicked, "GEM12") && VARS.CAMPOSITION == gemCAM && VARS.gem12got == 0)
+                    if (ID == 12 && clicked == "GEM12" && VARS.CAMPOSITION == gemCAM && VARS.gem12got == 0)
                     {
                         VARS.gem12got = 1;
                         VARS.gemsgot = VARS.gemsgot + 1;
@@ -144,7 +141,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                         DESTROYGEM();
                     }
                     else
-                        if (ID == 13 && RuntimeServices.EqualityOperator(clicked, "GEM13") && VARS.CAMPOSITION == gemCAM && VARS.gem13got == 0)
+                        if (ID == 13 && clicked == "GEM13" && VARS.CAMPOSITION == gemCAM && VARS.gem13got == 0)
                         {
                             VARS.gem13got = 1;
                             VARS.gemsgot = VARS.gemsgot + 1;
@@ -154,7 +151,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                             DESTROYGEM();
                         }
                         else
-                            if (ID == 14 && RuntimeServices.EqualityOperator(clicked, "GEM14") && VARS.CAMPOSITION == gemCAM && VARS.gem14got == 0)
+                            if (ID == 14 && clicked == "GEM14" && VARS.CAMPOSITION == gemCAM && VARS.gem14got == 0)
                             {
                                 VARS.gem14got = 1;
                                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -164,7 +161,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                                 DESTROYGEM();
                             }
                             else
-                                if (ID == 15 && RuntimeServices.EqualityOperator(clicked, "GEM15") && VARS.CAMPOSITION == gemCAM && VARS.gem15got == 0)
+                                if (ID == 15 && clicked == "GEM15" && VARS.CAMPOSITION == gemCAM && VARS.gem15got == 0)
                                 {
                                     VARS.gem15got = 1;
                                     VARS.gemsgot = VARS.gemsgot + 1;
@@ -178,7 +175,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
 
         if (VARS.LEVELNUM == 5)
         {
-            if (ID == 6 && RuntimeServices.EqualityOperator(clicked, "GEM6") && VARS.CAMPOSITION == gemCAM && VARS.gem6got == 0)
+            if (ID == 6 && clicked == "GEM6" && VARS.CAMPOSITION == gemCAM && VARS.gem6got == 0)
             {
                 VARS.gem6got = 1;
                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -188,7 +185,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                 DESTROYGEM();
             }
             else
-                if (ID == 7 && RuntimeServices.EqualityOperator(clicked, "GEM7") && VARS.CAMPOSITION == gemCAM && VARS.gem7got == 0)
+                if (ID == 7 && clicked == "GEM7" && VARS.CAMPOSITION == gemCAM && VARS.gem7got == 0)
                 {
                     VARS.gem7got = 1;
                     VARS.gemsgot = VARS.gemsgot + 1;
@@ -198,7 +195,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                     DESTROYGEM();
                 }
                 else
-                    if (ID == 8 && RuntimeServices.EqualityOperator(clicked, "GEM8") && VARS.CAMPOSITION == gemCAM && VARS.gem8got == 0)
+                    if (ID == 8 && clicked == "GEM8" && VARS.CAMPOSITION == gemCAM && VARS.gem8got == 0)
                     {
                         VARS.gem8got = 1;
                         VARS.gemsgot = VARS.gemsgot + 1;
@@ -208,7 +205,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                         DESTROYGEM();
                     }
                     else
-                        if (ID == 9 && RuntimeServices.EqualityOperator(clicked, "GEM9") && VARS.CAMPOSITION == gemCAM && VARS.gem9got == 0)
+                        if (ID == 9 && clicked == "GEM9" && VARS.CAMPOSITION == gemCAM && VARS.gem9got == 0)
                         {
                             VARS.gem9got = 1;
                             VARS.gemsgot = VARS.gemsgot + 1;
@@ -224,7 +221,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
         // holds one value, at most one branch can still match per click.
         if (VARS.LEVELNUM == 6)
         {
-            if (ID == 16 && RuntimeServices.EqualityOperator(clicked, "GEM16") && VARS.CAMPOSITION == gemCAM && VARS.gem16got == 0)
+            if (ID == 16 && clicked == "GEM16" && VARS.CAMPOSITION == gemCAM && VARS.gem16got == 0)
             {
                 VARS.gem16got = 1;
                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -234,7 +231,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                 DESTROYGEM();
             }
             else
-                if (ID == 17 && RuntimeServices.EqualityOperator(clicked, "GEM17") && VARS.CAMPOSITION == gemCAM && VARS.gem17got == 0)
+                if (ID == 17 && clicked == "GEM17" && VARS.CAMPOSITION == gemCAM && VARS.gem17got == 0)
                 {
                     VARS.gem17got = 1;
                     VARS.gemsgot = VARS.gemsgot + 1;
@@ -244,7 +241,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                     DESTROYGEM();
                 }
 
-            if (ID == 18 && RuntimeServices.EqualityOperator(clicked, "GEM18") && VARS.CAMPOSITION == gemCAM && VARS.gem18got == 0)
+            if (ID == 18 && clicked == "GEM18" && VARS.CAMPOSITION == gemCAM && VARS.gem18got == 0)
             {
                 VARS.gem18got = 1;
                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -254,7 +251,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                 DESTROYGEM();
             }
 
-            if (ID == 19 && RuntimeServices.EqualityOperator(clicked, "GEM19") && VARS.CAMPOSITION == gemCAM && VARS.gem19got == 0)
+            if (ID == 19 && clicked == "GEM19" && VARS.CAMPOSITION == gemCAM && VARS.gem19got == 0)
             {
                 VARS.gem19got = 1;
                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -264,7 +261,7 @@ public class gemcollect : UnityEngine.MonoBehaviour
                 DESTROYGEM();
             }
 
-            if (ID == 20 && RuntimeServices.EqualityOperator(clicked, "GEM20") && VARS.CAMPOSITION == gemCAM && VARS.gem20got == 0)
+            if (ID == 20 && clicked == "GEM20" && VARS.CAMPOSITION == gemCAM && VARS.gem20got == 0)
             {
                 VARS.gem20got = 1;
                 VARS.gemsgot = VARS.gemsgot + 1;
@@ -403,5 +400,5 @@ public class gemcollect : UnityEngine.MonoBehaviour
 
     private object overStuff;
 
-    private object clicked;
+    private string clicked;
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -20,7 +19,7 @@ public class notecollect : MonoBehaviour
 	private Ray ray;
 	private RaycastHit hit;
 	private object overStuff;
-	private object clicked;
+	private string clicked;
 	
 	public virtual void OnMouseUp()
 	{
@@ -53,7 +52,7 @@ public class notecollect : MonoBehaviour
 		{
 			// The noteNgot == 0 test stops a second click from counting the same note twice and
 			// pushing notesgot past 12.
-			if (ID == 1 && RuntimeServices.EqualityOperator(clicked, "NOTE1") && VARS.CAMPOSITION == CAM && VARS.note1got == 0)
+			if (ID == 1 && clicked == "NOTE1" && VARS.CAMPOSITION == CAM && VARS.note1got == 0)
 			{
 				VARS.note1got = 1;
 				VARS.notesgot++;
@@ -71,7 +70,7 @@ public class notecollect : MonoBehaviour
 				UnityEngine.Object.Destroy(gameObject);
 				VARS.SHOWNOTE(1);
 			}
-			else if (ID == 2 && RuntimeServices.EqualityOperator(clicked, "NOTE2") && VARS.CAMPOSITION == CAM && VARS.note2got == 0)
+			else if (ID == 2 && clicked == "NOTE2" && VARS.CAMPOSITION == CAM && VARS.note2got == 0)
 			{
 				VARS.note2got = 1;
 				VARS.notesgot++;
@@ -85,7 +84,7 @@ public class notecollect : MonoBehaviour
 				UnityEngine.Object.Destroy(gameObject);
 				VARS.SHOWNOTE(2);
 			}
-			else if (ID == 3 && RuntimeServices.EqualityOperator(clicked, "NOTE3") && VARS.CAMPOSITION == CAM && VARS.note3got == 0)
+			else if (ID == 3 && clicked == "NOTE3" && VARS.CAMPOSITION == CAM && VARS.note3got == 0)
 			{
 				VARS.note3got = 1;
 				VARS.notesgot++;
@@ -102,7 +101,7 @@ public class notecollect : MonoBehaviour
 		}
 		// Note numbers do not follow level order: level 4 holds notes 9-11 and level 5 holds notes
 		// 7-8.
-		if (VARS.LEVELNUM == 2 && ID == 4 && RuntimeServices.EqualityOperator(clicked, "NOTE4") && VARS.CAMPOSITION == CAM && VARS.note4got == 0)
+		if (VARS.LEVELNUM == 2 && ID == 4 && clicked == "NOTE4" && VARS.CAMPOSITION == CAM && VARS.note4got == 0)
 		{
 			VARS.note4got = 1;
 			VARS.notesgot++;
@@ -118,7 +117,7 @@ public class notecollect : MonoBehaviour
 		}
 		if (VARS.LEVELNUM == 3)
 		{
-			if (ID == 5 && RuntimeServices.EqualityOperator(clicked, "NOTE5") && VARS.CAMPOSITION == CAM && VARS.note5got == 0)
+			if (ID == 5 && clicked == "NOTE5" && VARS.CAMPOSITION == CAM && VARS.note5got == 0)
 			{
 				VARS.note5got = 1;
 				VARS.notesgot++;
@@ -132,7 +131,7 @@ public class notecollect : MonoBehaviour
 				UnityEngine.Object.Destroy(gameObject);
 				VARS.SHOWNOTE(5);
 			}
-			if (ID == 6 && RuntimeServices.EqualityOperator(clicked, "NOTE6") && VARS.CAMPOSITION == CAM && VARS.note6got == 0)
+			if (ID == 6 && clicked == "NOTE6" && VARS.CAMPOSITION == CAM && VARS.note6got == 0)
 			{
 				VARS.note6got = 1;
 				VARS.notesgot++;
@@ -149,7 +148,7 @@ public class notecollect : MonoBehaviour
 		}
 		if (VARS.LEVELNUM == 4)
 		{
-			if (ID == 9 && RuntimeServices.EqualityOperator(clicked, "NOTE9") && VARS.CAMPOSITION == CAM && VARS.note9got == 0)
+			if (ID == 9 && clicked == "NOTE9" && VARS.CAMPOSITION == CAM && VARS.note9got == 0)
 			{
 				VARS.note9got = 1;
 				VARS.notesgot++;
@@ -163,7 +162,7 @@ public class notecollect : MonoBehaviour
 				UnityEngine.Object.Destroy(gameObject);
 				VARS.SHOWNOTE(9);
 			}
-			if (ID == 10 && RuntimeServices.EqualityOperator(clicked, "NOTE10") && VARS.CAMPOSITION == CAM && VARS.note10got == 0)
+			if (ID == 10 && clicked == "NOTE10" && VARS.CAMPOSITION == CAM && VARS.note10got == 0)
 			{
 				VARS.note10got = 1;
 				VARS.notesgot++;
@@ -177,7 +176,7 @@ public class notecollect : MonoBehaviour
 				UnityEngine.Object.Destroy(gameObject);
 				VARS.SHOWNOTE(10);
 			}
-			if (ID == 11 && RuntimeServices.EqualityOperator(clicked, "NOTE11") && VARS.CAMPOSITION == CAM && VARS.note11got == 0)
+			if (ID == 11 && clicked == "NOTE11" && VARS.CAMPOSITION == CAM && VARS.note11got == 0)
 			{
 				VARS.note11got = 1;
 				VARS.notesgot++;
@@ -194,7 +193,7 @@ public class notecollect : MonoBehaviour
 		}
 		if (VARS.LEVELNUM == 5)
 		{
-			if (ID == 7 && RuntimeServices.EqualityOperator(clicked, "NOTE7") && VARS.CAMPOSITION == CAM && VARS.note7got == 0)
+			if (ID == 7 && clicked == "NOTE7" && VARS.CAMPOSITION == CAM && VARS.note7got == 0)
 			{
 				VARS.note7got = 1;
 				VARS.notesgot++;
@@ -208,7 +207,7 @@ public class notecollect : MonoBehaviour
 				UnityEngine.Object.Destroy(gameObject);
 				VARS.SHOWNOTE(7);
 			}
-			if (ID == 8 && RuntimeServices.EqualityOperator(clicked, "NOTE8") && VARS.CAMPOSITION == CAM && VARS.note8got == 0)
+			if (ID == 8 && clicked == "NOTE8" && VARS.CAMPOSITION == CAM && VARS.note8got == 0)
 			{
 				VARS.note8got = 1;
 				VARS.notesgot++;
@@ -223,7 +222,7 @@ public class notecollect : MonoBehaviour
 				VARS.SHOWNOTE(8);
 			}
 		}
-		if (VARS.LEVELNUM == 6 && ID == 12 && RuntimeServices.EqualityOperator(clicked, "NOTE12") && VARS.CAMPOSITION == CAM && VARS.note12got == 0)
+		if (VARS.LEVELNUM == 6 && ID == 12 && clicked == "NOTE12" && VARS.CAMPOSITION == CAM && VARS.note12got == 0)
 		{
 			VARS.note12got = 1;
 			VARS.notesgot++;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 /// <summary>
@@ -43,7 +42,7 @@ public class ouroborospuzzle : MonoBehaviour
 	private GameObject BUT9;
 	private Ray ray;
 	private RaycastHit hit;
-	private object clicked;
+	private string clicked;
 	
 	public ouroborospuzzle()
 	{
@@ -103,7 +102,7 @@ public class ouroborospuzzle : MonoBehaviour
 	
 	public virtual void checkClicks()
 	{
-		if (RuntimeServices.EqualityOperator(clicked, "piece1") && piecemoving == 0)
+		if (clicked == "piece1" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -127,7 +126,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 1 clicked = " + piece1num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece2") && piecemoving == 0)
+		else if (clicked == "piece2" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -146,7 +145,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 2 clicked = " + piece2num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece3") && piecemoving == 0)
+		else if (clicked == "piece3" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -165,7 +164,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 3 clicked = " + piece3num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece4") && piecemoving == 0)
+		else if (clicked == "piece4" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -184,7 +183,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 4 clicked = " + piece4num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece5") && piecemoving == 0)
+		else if (clicked == "piece5" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -203,7 +202,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 5 clicked = " + piece5num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece6") && piecemoving == 0)
+		else if (clicked == "piece6" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -222,7 +221,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 6 clicked = " + piece6num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece7") && piecemoving == 0)
+		else if (clicked == "piece7" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -241,7 +240,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 7 clicked = " + piece7num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece8") && piecemoving == 0)
+		else if (clicked == "piece8" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;
@@ -260,7 +259,7 @@ public class ouroborospuzzle : MonoBehaviour
 			checkifdone();
 			print("but 8 clicked = " + piece8num);
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "piece9") && piecemoving == 0)
+		else if (clicked == "piece9" && piecemoving == 0)
 		{
 			piecemoving = 1;
 			Hashtable h;

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -29,7 +28,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 	public Texture2D texture5;
 	private Ray ray;
 	private RaycastHit hit;
-	private object clicked;
+	private string clicked;
 	
 	/// <summary>
 	/// Shows the symbol for randomCHOICE on the centre and, while the puzzle is unsolved, draws a
@@ -69,7 +68,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 	{
 		// Only the button matching randomCHOICE responds; other clicks do nothing, with no reset
 		// or penalty.
-		if (RuntimeServices.EqualityOperator(clicked, "but1") && randomCHOICE == 1 && but1done == 0)
+		if (clicked == "but1" && randomCHOICE == 1 && but1done == 0)
 		{
 			// Each button sinks one unit once; the done flag stops it sinking again.
 			but1done = 1;
@@ -78,7 +77,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 			SFX.playLOCKCLICK();
 			checkifdone();
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "but2") && randomCHOICE == 2 && but2done == 0)
+		else if (clicked == "but2" && randomCHOICE == 2 && but2done == 0)
 		{
 			but2done = 1;
 			iTween.MoveBy(BUT2, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
@@ -86,7 +85,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 			SFX.playLOCKCLICK();
 			checkifdone();
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "but3") && randomCHOICE == 3 && but3done == 0)
+		else if (clicked == "but3" && randomCHOICE == 3 && but3done == 0)
 		{
 			but3done = 1;
 			iTween.MoveBy(BUT3, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
@@ -94,7 +93,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 			SFX.playLOCKCLICK();
 			checkifdone();
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "but4") && randomCHOICE == 4 && but4done == 0)
+		else if (clicked == "but4" && randomCHOICE == 4 && but4done == 0)
 		{
 			but4done = 1;
 			iTween.MoveBy(BUT4, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
@@ -102,7 +101,7 @@ public partial class pentaclepuzzle1 : MonoBehaviour
 			SFX.playLOCKCLICK();
 			checkifdone();
 		}
-		else if (RuntimeServices.EqualityOperator(clicked, "but5") && randomCHOICE == 5 && but5done == 0)
+		else if (clicked == "but5" && randomCHOICE == 5 && but5done == 0)
 		{
 			but5done = 1;
 			iTween.MoveBy(BUT5, iTween.Hash(new object[] { "y", -1, "time", 0.2f, "easetype", "linear" }));
