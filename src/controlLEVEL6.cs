@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using System;
-using Boo.Lang;
 
 [Serializable]
 public class controlLEVEL6 : MonoBehaviour
